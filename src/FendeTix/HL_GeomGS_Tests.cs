@@ -1,8 +1,6 @@
 using System;
 using FendeTix.Static;
 using NUnit.Framework;
-using netDxf;
-using netDxf.Entities;
 using FendeTix.Geom2;
 
 namespace FendeTix
