@@ -139,7 +139,7 @@ namespace Ixlavio.Bole.Nachweis
 			// factor and exact methods. A manual value is returned unchanged even when it is
 			// smaller.
 			double bet_min = Beta_min_sit_DIN_EN(P, pn);
-			if (Bet < bet_min && metBeta != tMet_Beta.manuell)
+			if (Bet < bet_min && metBeta != tMet_Beta.manuel)
 				return bet_min;
 
 			return Bet;
