@@ -9,7 +9,6 @@ using System.Drawing.Design;
 using System.Windows.Forms;
 using netDxf;
 using FendeTix;
-using FendeTix.FormularHilfe;
 
 namespace HLControlsLib
 {

@@ -1,0 +1,66 @@
+// Stand-in for the AMS.TextBox control library (not served): NumericTextBox with the members that
+// frm_main's designer code sets and the Double value frm_main reads and writes. The text is a number in
+// the current culture, after Prefix; typing is limited to such numbers, and on leaving the box (and on
+// setting Double) the value is rounded to MaxDecimalPlaces, kept within RangeMin..RangeMax and shown
+// with digit groups of DigitsInGroup (0 = none). Flags and MaxWholeDigits are kept as given.
+using System;
+using System.ComponentModel;
+using System.Globalization;
+using System.Windows.Forms;
+
+namespace AMS.TextBox
+{
+    public class NumericTextBox : System.Windows.Forms.TextBox
+    {
+        public bool AllowNegative { get; set; } = true;
+        public int DigitsInGroup { get; set; }
+        public int Flags { get; set; }
+        public string Prefix { get; set; } = "";
+        public double RangeMin { get; set; } = double.MinValue;
+        public double RangeMax { get; set; } = double.MaxValue;
+        public int MaxWholeDigits { get; set; } = 9;
+        public int MaxDecimalPlaces { get; set; } = 4;
+
+        /// <summary>The number shown; 0 when the text is no number.</summary>
+        [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public double Double
+        {
+            get
+            {
+                string s = Text.StartsWith(Prefix) ? Text.Substring(Prefix.Length) : Text;
+                double wert;
+                return double.TryParse(s, NumberStyles.Number, CultureInfo.CurrentCulture, out wert) ? wert : 0.0;
+            }
+            set
+            {
+                double wert = Math.Min(Math.Max(Math.Round(value, MaxDecimalPlaces), RangeMin), RangeMax);
+                NumberFormatInfo nfi = (NumberFormatInfo)CultureInfo.CurrentCulture.NumberFormat.Clone();
+                string format = "0." + new string('#', MaxDecimalPlaces);
+                if (DigitsInGroup > 0)
+                {
+                    nfi.NumberGroupSizes = new[] { DigitsInGroup };
+                    format = "#," + format;
+                }
+                Text = Prefix + wert.ToString(format, nfi);
+            }
+        }
+
+        protected override void OnKeyPress(KeyPressEventArgs e)
+        {
+            NumberFormatInfo nfi = CultureInfo.CurrentCulture.NumberFormat;
+            string c = e.KeyChar.ToString();
+            bool erlaubt = char.IsControl(e.KeyChar) || char.IsDigit(e.KeyChar)
+                || (c == nfi.NegativeSign && AllowNegative)
+                || (c == nfi.NumberDecimalSeparator && MaxDecimalPlaces > 0)
+                || (c == nfi.NumberGroupSeparator && DigitsInGroup > 0);
+            if (!erlaubt) e.Handled = true;
+            base.OnKeyPress(e);
+        }
+
+        protected override void OnValidating(CancelEventArgs e)
+        {
+            Double = Double;
+            base.OnValidating(e);
+        }
+    }
+}
