@@ -80,8 +80,8 @@ public static class HL_GeomPV
       }
 
       /// <summary>
-      /// Counter-clockwise angle from V_Anf to V_End in [0, 2π). The cosine is clamped at 1 so
-      /// rounding on parallel vectors cannot make Acos return NaN. A zero-length vector throws.
+      /// Counter-clockwise angle from V_Anf to V_End in [0, 2π). Atan2 of cross and dot product
+      /// stays exact near 0 and π, where Acos of the cosine loses about 1e-8. A zero-length vector throws.
       /// </summary>
       public static double Vekt_Winkel(Vektor V_Anf, Vektor V_End)
       {
@@ -90,9 +90,7 @@ public static class HL_GeomPV
             double num3 = V_End.Laenge();
             if (num2 != 0.0 && num3 != 0.0)
             {
-                  double num4 = HL_GeomPV.Vekt_Skal_Prod(V_Anf, V_End) / (num2 * num3);
-                  num4 = ((num4 > 1.0) ? 1.0 : num4);
-                  num = Math.Acos(num4);
+                  num = Math.Atan2(Math.Abs(HL_GeomPV.Vekt_Vekt_Prod(V_Anf, V_End)), HL_GeomPV.Vekt_Skal_Prod(V_Anf, V_End));
             }
             else
             {
