@@ -78,7 +78,7 @@ namespace SB_FileLibraries
         {
             List<string> dateien = new List<string>();
             ICSharpCode.SharpZipLib.Zip.FastZipEvents ereignisse = new ICSharpCode.SharpZipLib.Zip.FastZipEvents();
-            ereignisse.CompletedFile = (s, e) => dateien.Add(Path.GetFullPath(e.Name));
+            ereignisse.CompletedFile = (s, e) => dateien.Add(Path.GetFullPath(Path.Combine(zielDir, e.Name)));
             new ICSharpCode.SharpZipLib.Zip.FastZip(ereignisse).ExtractZip(zipDatei, zielDir, null);
             return dateien.ToArray();
         }

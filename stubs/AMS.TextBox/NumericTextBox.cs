@@ -1,7 +1,7 @@
 // Stand-in for the AMS.TextBox control library (not served): NumericTextBox with the members that
 // frm_main's designer code sets and the Double value frm_main reads and writes. The text is a number in
-// the current culture, after Prefix; typing is limited to such numbers, and on leaving the box (and on
-// setting Double) the value is rounded to MaxDecimalPlaces, kept within RangeMin..RangeMax and shown
+// the current culture, after Prefix; typing is limited to such numbers, and on leaving the box (if needed)
+// and on setting Double the value is rounded to MaxDecimalPlaces, kept within RangeMin..RangeMax and shown
 // with digit groups of DigitsInGroup (0 = none). Flags and MaxWholeDigits are kept as given.
 using System;
 using System.ComponentModel;
@@ -27,13 +27,13 @@ namespace AMS.TextBox
         {
             get
             {
-                string s = Text.StartsWith(Prefix) ? Text.Substring(Prefix.Length) : Text;
                 double wert;
-                return double.TryParse(s, NumberStyles.Number, CultureInfo.CurrentCulture, out wert) ? wert : 0.0;
+                Lesen(out wert);
+                return wert;
             }
             set
             {
-                double wert = Math.Min(Math.Max(Math.Round(value, MaxDecimalPlaces), RangeMin), RangeMax);
+                double wert = Begrenzt(value);
                 NumberFormatInfo nfi = (NumberFormatInfo)CultureInfo.CurrentCulture.NumberFormat.Clone();
                 string format = "0." + new string('#', MaxDecimalPlaces);
                 if (DigitsInGroup > 0)
@@ -57,9 +57,22 @@ namespace AMS.TextBox
             base.OnKeyPress(e);
         }
 
+        private bool Lesen(out double wert)
+        {
+            string s = Text.StartsWith(Prefix) ? Text.Substring(Prefix.Length) : Text;
+            return double.TryParse(s, NumberStyles.Number, CultureInfo.CurrentCulture, out wert);
+        }
+
+        private double Begrenzt(double wert)
+        {
+            return Math.Min(Math.Max(Math.Round(wert, MaxDecimalPlaces), RangeMin), RangeMax);
+        }
+
+        /// <summary>Rewrites the text only when it is no number or its value lies outside range/decimals.</summary>
         protected override void OnValidating(CancelEventArgs e)
         {
-            Double = Double;
+            double wert;
+            if (!Lesen(out wert) || Begrenzt(wert) != wert) Double = wert;
             base.OnValidating(e);
         }
     }

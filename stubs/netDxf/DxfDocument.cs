@@ -1,5 +1,5 @@
 // Stand-in for the netDxf library (not served): DxfDocument as frm_main.DXF_Exp uses it. Save writes an
-// ASCII DXF of version R12 (AC1009): VPORT *ACTIVE, layer "0" plus the added layers (a repeated name
+// ASCII DXF of version R12 (AC1009, code page 1252): VPORT *ACTIVE, layer "0" plus the added layers (a repeated name
 // counts once), the blocks and the entities; every entity lies on layer "0".
 using System;
 using System.Collections.Generic;
@@ -20,10 +20,10 @@ namespace netDxf
 
         public bool Save(string file)
         {
-            using (StreamWriter w = new StreamWriter(file, false, System.Text.Encoding.Default))
+            using (StreamWriter w = new StreamWriter(file, false, System.Text.Encoding.GetEncoding(1252)))
             {
                 Paar(w, 0, "SECTION"); Paar(w, 2, "HEADER");
-                Paar(w, 9, "$ACADVER"); Paar(w, 1, "AC1009");
+                Paar(w, 9, "$ACADVER"); Paar(w, 1, "AC1009"); Paar(w, 9, "$DWGCODEPAGE"); Paar(w, 3, "ANSI_1252");
                 Paar(w, 0, "ENDSEC");
 
                 Paar(w, 0, "SECTION"); Paar(w, 2, "TABLES");
@@ -32,7 +32,7 @@ namespace netDxf
                 {
                     Paar(w, 0, "VPORT"); Paar(w, 2, vp.Name); Paar(w, 70, 0);
                     Paar(w, 10, 0.0); Paar(w, 20, 0.0); Paar(w, 11, 1.0); Paar(w, 21, 1.0);
-                    Paar(w, 12, 0.0); Paar(w, 22, 0.0); Paar(w, 40, vp.ViewHeight); Paar(w, 41, 1.0);
+                    Paar(w, 12, 0.0); Paar(w, 22, 0.0); Paar(w, 16, 0.0); Paar(w, 26, 0.0); Paar(w, 36, 1.0); Paar(w, 40, vp.ViewHeight); Paar(w, 41, 1.0);
                 }
                 Paar(w, 0, "ENDTAB");
                 Paar(w, 0, "TABLE"); Paar(w, 2, "LTYPE"); Paar(w, 70, 1);
