@@ -1,17 +1,10 @@
-using netDxf;
-using netDxf.Entities;
-using netDxf.Tables;
-using Ixlavio.IO.DXF;
-using Ixlavio.Messung;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Linq.Expressions;
 using System.Windows.Forms;
-using Ixlavio.Global;
 using System.ComponentModel;
-using Ixlavio.Drawing3D;
-using Ixlavio.Balkon;
+using int_Math = FendeTix.HL_Math;
 
 namespace Ixlavio.Bole.Bolzenleiste {
     /// <summary>

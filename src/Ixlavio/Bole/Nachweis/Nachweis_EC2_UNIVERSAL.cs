@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using FendeTix;
 using Ixlavio.Bole;
-using Ixlavio.Bole.DlgNachweisFehler;
 
 namespace Ixlavio.Bole.Nachweis
 {

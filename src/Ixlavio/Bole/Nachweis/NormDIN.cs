@@ -1,8 +1,9 @@
-using Ixlavio.Bole.Nachweis_Flaechentraeger;
 using FendeTix;
 
 namespace Ixlavio.Bole.Nachweis
 {
+    public interface INorm { }
+
     /// <summary>
     /// Marker norm with no members. The type identifies the DIN norm family.
     /// </summary>

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using FendeTix;
 
 using Ixlavio.Bole.Bolzenleiste;
-using Ixlavio.Bole.Nachweis.PKT;
 
 using static FendeTix.HL_Math;
 using static FendeTix.HL_GeomPV;
@@ -24,6 +23,7 @@ namespace Ixlavio.Bole.Nachweis
     /// </summary>
     public class Posit:ICloneable,IPositionsParameter
     {
+        const double PI = Math.PI;
 
 
 
@@ -1420,6 +1420,7 @@ namespace Ixlavio.Bole.Nachweis
         public int AktBetNr { get { return _aktBetonNr; } }
         public int AktStaNr { get { return _aktStahlNr; } }
 
+        public class VeRa { }
         public List<VeRa> VeRa_List = new List<VeRa>();
 
         public tSt_Sit St_sit { get { return _st_sit; } internal set { _st_sit = value; } }

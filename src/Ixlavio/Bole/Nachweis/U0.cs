@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using U_kr;
+using static Ixlavio.Bole.Nachweis.U_kr;
 
 namespace Ixlavio.Bole.Nachweis
 {
