@@ -36,8 +36,8 @@ namespace FendeTix.Static
             PunktD Sp = BogenSchwerpunkt(Bo);
             double YS = HL_GeomGS.AbstPktGerade(Sp, MtlAchse);
             // The moment is the arc length times the signed distance of the arc's centroid from
-            // the axis.
-            double StaMt = YS * HL_GeomPV.Bogen_Laenge(Bo.MtlPkt, Bo.AnfPkt, Bo.EndPkt);
+            // the axis. The length follows the counter-clockwise sweep, like the centroid.
+            double StaMt = YS * HL_GeomPV.Bogen_Laenge(Bo.MtlPkt, Bo.AnfPkt, HL_GeomPV.Vekt_Winkel(Bo.getVeMtlAnf(), Bo.getVeMtlEnd()));
             return StaMt;
         }
 
@@ -51,7 +51,7 @@ namespace FendeTix.Static
             double VeMtlM2ESpWin = VeMtlM2AWin + Mit_AEWin / 2;
             Vektor Sp_VeMtlM2A = HL_GeomPV.Vekt_aus_Winkel(VeMtlM2ESpWin, 1);
             double Rad = Bo.getRadius();
-            double laenge = HL_GeomPV.Bogen_Laenge(Bo.MtlPkt, Bo.AnfPkt, Bo.EndPkt);
+            double laenge = HL_GeomPV.Bogen_Laenge(Bo.MtlPkt, Bo.AnfPkt, Mit_AEWin);
             double LaenSehne = VeMtlEA.Laenge();
             double Laenge;
             if (laenge > 0)

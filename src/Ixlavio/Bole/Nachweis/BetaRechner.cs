@@ -582,9 +582,12 @@ namespace Ixlavio.Bole.Nachweis
 				P.Werte_Aktualisieren();
 				U_kr U = new U_kr(P, 1000);
 				double laenge = U.Laenge_netto;
-				Assert.AreEqual(2970.79, laenge, 1e-2);
+				// Stale values: 2970.79 / 2.6753 took the wall legs as 11.2/8·dm = 700 (factor 11.2 of
+				// DIN 1045-1). A new Posit checks to DIN EN 2011, whose parameter set limits u0 to 12·dm,
+				// so the legs are 12/8·500 = 750: 2·750 + π/2·1000 and 0.75² + 2·0.75·1.0 + π/4.
+				Assert.AreEqual(3070.80, laenge, 1e-2);
 				double Fl = U.Flaeche_U;
-				Assert.AreEqual(2.6753, Fl, 1e-3);
+				Assert.AreEqual(2.8479, Fl, 1e-3);
 			}
 
 			[Test]
@@ -601,9 +604,12 @@ namespace Ixlavio.Bole.Nachweis
 				P.Werte_Aktualisieren();
 				U_kr U = new U_kr(P, 1000);
 				double laenge = U.Laenge_netto;
-				Assert.AreEqual(5941.59, laenge, 1e-2);
+				// Stale values: 5941.59 / 5.3506 took a1 = b1 = 11.2/4·dm = 1400 (factor 11.2 of DIN
+				// 1045-1); with the 12·dm of DIN EN 2011 a1 = b1 = 1500: 4·750 + π·1000 and
+				// 1.5·0.75 + 3.0·1.0 + π/2.
+				Assert.AreEqual(6141.59, laenge, 1e-2);
 				double Fl = U.Flaeche_U;
-				Assert.AreEqual(5.3506, Fl, 1e-3);
+				Assert.AreEqual(5.6958, Fl, 1e-3);
 			}
 
 			[Test]
