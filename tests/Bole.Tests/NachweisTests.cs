@@ -85,6 +85,21 @@ namespace Bole.Tests
 		}
 
 		[Test]
+		public void Rundschnitt_RandUndOeffnung()
+		{
+			// Edge 300 below the column: u1 at 2d runs straight to the edge (legs 2·300, shorter
+			// than the arcs 2·400·asin(0.75)): 400 + 2·400 + 2·300 + π·400; Uo stays closed.
+			U_kr u = new U_kr(Pos(tNorm.EN_ETA, 100, 300), 400);
+			Assert.AreEqual(1800 + Math.PI * 400, u.Laenge_netto, 1e-6);
+			Assert.AreEqual(u2d, u.Laenge_Uo_netto, 1e-6);
+			// An opening 200×200 centred at x = 1000 shadows |y| ≤ 600·100/900 of the side x = 600.
+			Posit p = Pos(tNorm.EN_ETA, 100);
+			p.Oeffn.Add(new Oeffn_Reck(p, new FendeTix.Vektor(1000, 0), 200, 200));
+			p.Werte_Aktualisieren();
+			Assert.AreEqual(u2d - 2 * 600 * 100 / 900.0, new U_kr(p, 400).Laenge_netto_mitOffn, 1e-6);
+		}
+
+		[Test]
 		public void Randstuetze_LeisteZuLang()
 		{
 			// Edge at the column face (DIN EN 2013): u1 = 400 + 2·400 + π·400 = 2456.6 mm,

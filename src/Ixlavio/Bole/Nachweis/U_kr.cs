@@ -288,7 +288,7 @@ namespace Ixlavio.Bole.Nachweis
             foreach (Elem_ukr e in L)
             {
                 PunktD m = e.Pkt(0.5);
-                e.typ_offn = !e.typ_Rand && oe.Any(o => HL_Math.Winkel(o.wi_An, Wi(m.ToVektor())) <= HL_Math.Winkel(o.wi_An, o.wi_En));
+                e.typ_offn = !e.typ_Rand && oe.Any(o => HL_Math.Winkel(o.wi_An, HL_Math.WinkIn2PiBer(Wi(m.ToVektor()))) <= HL_Math.Winkel(o.wi_An, o.wi_En));
             }
             return L;
         }
