@@ -217,7 +217,7 @@ namespace SB_FileLibraries
                     else if (ist_VersInfo) { }
                     else
                     {
-                        if (!directory.EndsWith("\\")) directory = directory + "\\";
+                        if (!directory.EndsWith(Path.DirectorySeparatorChar.ToString())) directory = directory + Path.DirectorySeparatorChar;
                         fileName = fi.FullName.Replace(directory, "");
 
                         string version = null;
