@@ -4,14 +4,6 @@ using System.Windows.Forms;
 using HLControlsLib;
 using System.Drawing.Drawing2D;
 using FendeTix;
-using FendeTix.Serialization;
-using HLControlsLib.HLControls;
-using netDxf;
-using netDxf.Blocks;
-using netDxf.Entities;
-using netDxf.Header;
-using Newtonsoft.Json;
-using Newtonsoft.Json.Linq;
 
 namespace Ixlavio.Bole
 {

@@ -3,11 +3,9 @@ using System.Windows.Forms;
 
 
 using Ixlavio.Bole.Nachweis;
-using Ixlavio.Bole.Nachweis.EC2;
 
 using HLControlsLib;
-using HLControlsLib.HLGrPa;
-using HLControlsLib.HLGrPaUI;
+using static HLControlsLib.HLGrPa;
 
 using Ixlavio.Global.BlobSASClient;
 

@@ -7,11 +7,8 @@ using System.Linq;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using FendeTix;
-using HLControlsLib.HLGrPa;
-using netDxf;
+using static HLControlsLib.HLGrPa;
 using Ixlavio.Bole.Nachweis;
-using Ixlavio.Bole.Protocol;
-using Ixlavio.Bole.Protocol._Ref;
 using static FendeTix.HL_Strings;
 
 namespace Ixlavio.Bole {

@@ -7,9 +7,6 @@ using System.IO;
 using System.Windows.Forms;
 using HLControlsLib;
 using FendeTix;
-using Ixlavio.Datenbank;
-using Ixlavio.Global.BlobServices;
-using IxlavioGlobal;
 
 namespace Ixlavio.Bole
 {

@@ -1,18 +1,11 @@
-using netDxf.Entities;
 using Ixlavio.Bole.Nachweis;
-using Ixlavio.Global.AzureBlobSASClient;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using static FendeTix.HL_VsoFile;
 using System.Drawing;
-using netDxf;
 using System.Drawing.Drawing2D;
 using FendeTix;
 using static HLControlsLib.HLGrPa;
-using static Ixlavio.Bole.Globals;
-using static Ixlavio.Structures.General.LicenseInfo_Principal;
-using static Ixlavio.Structures.General.LogfileEntries;
 
 namespace Ixlavio.Bole
 {
@@ -26,21 +19,7 @@ namespace Ixlavio.Bole
 
 		public Posit aktPos;
         public RegPos regPos;
-        public DrawObj GrDraufsGrafik;
-		public DrawObj GrDraufsErgebn;
-		public DrawObj grUo;
-		public DrawObj grUa; 
-		public DrawObj grUaMass;
-		public DrawObj grUKonv;
-		public DrawObj grUoffn;
-		public DrawObj grOeffn;
-		public DrawObj grOeffnVekt;
-		public DrawObj grOeffnAchs;
-		public DrawObj grOeffnMass;
-		public DrawObj grSGTU;
 		#endregion
-
-		public bool Berechnet { get; set; } = false;
 
 		#region regions
 

@@ -11,9 +11,6 @@ using System.Windows.Forms;
 using HLControlsLib;
 using FendeTix;
 using Ixlavio.Bole.Nachweis;
-using Ixlavio.Bole.Stahlstaebe;
-using Bole.Texte;
-using netDxf;
 using Ixlavio.Global.BlobSASClient;
 
 namespace Ixlavio.Bole
@@ -22,8 +19,6 @@ namespace Ixlavio.Bole
     {
         public HLGrPa GrafPaDr;
         frm_Oeffn f_Oeffn;
-        public HLControlsLib.HLGrPa.DrawObj grOeffn;
-        public HLControlsLib.HLGrPa.DrawObj grLeist;
 
         /// <summary>
         /// spl holds the loaded language texts by fixed index, and many labels here read spl[n]

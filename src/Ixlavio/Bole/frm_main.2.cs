@@ -7,7 +7,6 @@ using System.Security.Cryptography;
 using System.Security.Principal;
 using System.ComponentModel;
 using Microsoft.Win32;
-using ICSharpCode.SharpZipLib.Zip;
 using System.Drawing.Drawing2D;
 
 

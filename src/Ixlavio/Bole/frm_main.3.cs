@@ -8,12 +8,10 @@ using System.Xml.Serialization;
 using System.Collections.Generic;
 
 using HLControlsLib;
-using HLControlsLib.HLGrPa;
+using static HLControlsLib.HLGrPa;
 using Ixlavio.Bole.Nachweis;
-using Ixlavio.Global.Api.BlobSas;
 using System.Linq;
 using FendeTix;
-using Ixlavio.Bole.Admin;
 
 namespace Ixlavio.Bole
 {

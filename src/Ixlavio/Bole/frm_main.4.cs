@@ -5,16 +5,10 @@ using System.Data;
 using System.Linq;
 
 using Ixlavio.Bole.Nachweis;
-using Ixlavio.Bole.Nachweis.Posit;
+using static Ixlavio.Bole.Nachweis.Posit;
 using Ixlavio.Bole.Bolzenleiste;
-using Ixlavio.Bole.Nachweis.Laengsbewehrung;
-using Ixlavio.Bole.Nachweis.Querkraftbewehrung;
-using Ixlavio.Bole.Nachweis.Durchstanznachweise;
-using Ixlavio.Bole.Nachweis.HorizAbertragungsNachweise;
-using Ixlavio.Bole.Geometrie;
 using Ixlavio.Bole.Properties;
 using print = System.Diagnostics.Debug;
-using Ixlavio.Bole.Helpers;
 
 namespace Ixlavio.Bole
 {

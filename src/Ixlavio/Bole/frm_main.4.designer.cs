@@ -12,7 +12,6 @@ using Component = System.ComponentModel.Component;
 using Application = System.Windows.Forms.Application;
 using DialogResult = System.Windows.Forms.DialogResult;
 using Timer = System.Windows.Forms.Timer;
-using HL_Gr2D;
 using FendeTix;
 
 namespace Ixlavio.Bole

@@ -9,15 +9,10 @@ using netDxf;
 using netDxf.Blocks;
 using netDxf.Entities;
 using HLControlsLib;
-using HLStatikLib;
-using HLBlobSASClient;
 using Ixlavio.Bole.Nachweis;
-using Ixlavio.Bole.AssistentGUI;
 using netDxf.Tables;
 using Microsoft.VisualBasic.CompilerServices;
 using System.Runtime.InteropServices;
-using Newtonsoft.Json;
-using Newtonsoft.Json.Linq;
 
 namespace Ixlavio.Bole
 {

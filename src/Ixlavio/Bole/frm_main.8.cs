@@ -1,27 +1,13 @@
-using Ixlavio.Bole.GlobalUtils;
-using Ixlavio.Bole.Gr;
-using Ixlavio.Bole.Langu;
-using Ixlavio.Bole.Misc;
 using Ixlavio.Bole.Nachweis;
 using Ixlavio.Bole.Properties;
 
 using HLControlsLib;
-using HLControlsLib.Controls;
-using HLControlsLib.GDI;
-using HLControlsLib.HLGrPa;
-using HLControlsLib.Nachweis;
+using static HLControlsLib.HLGrPa;
 
-using ICSharpCode.SharpZipLib.Zip;
 using Microsoft.VisualBasic.CompilerServices;
 
-using netDxf;
-using netDxf.Entities;
-using netDxf.Tables;
 
-using Newtonsoft.Json;
 
-using Ixlavio.BlobSASHandling;
-using Ixlavio.UiCustomizationContainer;
 
 using System;
 using System.Drawing.Drawing2D;

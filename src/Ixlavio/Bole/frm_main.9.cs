@@ -1,4 +1,4 @@
-using HLControlsLib.HLGrPa;
+using static HLControlsLib.HLGrPa;
 using Ixlavio.Bole.Nachweis;
 using System;
 using System.Windows.Forms;

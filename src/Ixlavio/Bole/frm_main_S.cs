@@ -3,11 +3,9 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Windows.Forms;
-using ErwSonder;
 using FendeTix;
 using Ixlavio.Bole;
 using Ixlavio.Bole.Nachweis;
-using Ixlavio.Bole.DatenService;
 
 namespace Ixlavio.Bole
 {

@@ -1,12 +1,7 @@
-using Ixlavio.BLISS.Batch;
 using System;
 using System.Windows.Forms;
-using HLControlsLib.HLGrPa;
-using Ixlavio.Global.Baustelle;
-using Ixlavio.Global.AppEnvir;
+using static HLControlsLib.HLGrPa;
 using Ixlavio.Global.BlobSASClient;
-using Ixlavio.Global.AppEnvir.Common;
-using Ixlavio.BLISS.Bewehrung;
 using Ixlavio.Bole.Nachweis;
 using Ixlavio.Bole;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Drawing;
-using ICSharpCode.SharpZipLib.Zip;
 using System.Security.AccessControl;
 
 namespace Ixlavio.Bole
