@@ -1,0 +1,19 @@
+using System;
+using System.Windows.Forms;
+
+namespace Ixlavio.Bole
+{
+	public class frm_Oeffn : System.Windows.Forms.Form
+	{
+		private frm_main f_main;
+
+		public frm_Oeffn(frm_main f)
+		{
+			this.f_main = f;
+		}
+
+		public void SpracheAkt()
+		{
+		}
+	}
+}
