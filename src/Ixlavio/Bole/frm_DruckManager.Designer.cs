@@ -49,7 +49,7 @@ namespace Ixlavio.Bole
             this.bAktPosDruck.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.bAktPosDruck.Image = global::Ixlavio.Bole.Properties.k.PrintHS;
+            this.bAktPosDruck.Image = global::Ixlavio.Bole.Properties.Resources.PrintHS;
             this.bAktPosDruck.Location = new System.Drawing.Point(10, 3);
             this.bAktPosDruck.Margin = new System.Windows.Forms.Padding(10, 3, 10, 3);
             this.bAktPosDruck.Name = "bAktPosDruck";
@@ -93,7 +93,7 @@ namespace Ixlavio.Bole
             this.bAlleDruck.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.bAlleDruck.Image = global::Ixlavio.Bole.Properties.k.PrintHS;
+            this.bAlleDruck.Image = global::Ixlavio.Bole.Properties.Resources.PrintHS;
             this.bAlleDruck.Location = new System.Drawing.Point(130, 3);
             this.bAlleDruck.Margin = new System.Windows.Forms.Padding(10, 3, 10, 3);
             this.bAlleDruck.Name = "bAlleDruck";

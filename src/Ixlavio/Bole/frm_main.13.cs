@@ -167,7 +167,7 @@ namespace Ixlavio.Bole
 			if (reg.Offnreg.OffnMassAchsZeichn)
 			{
 				BO = new Bemassung(Oeffn.V0.ToPunktD(), new PunktD(0, Oeffn.V0.Y), Bemassung.tMassRicht.X, XY2);
-				if (reg.Offnreg.rotesMass == RegOeffnung.RotesMass.AchsX)
+				if (reg.Offnreg.rotesMass == reg.Offnreg.RotesMass.AchsX)
 				{
 					Bemassung BOF = (BO as Bemassung);
 					BOF.font = new Font(BOF.font, FontStyle.Bold);
@@ -175,7 +175,7 @@ namespace Ixlavio.Bole
 				}
 				grOeffnMass.AddElem(BO);
 				BO = new Bemassung(Oeffn.V0.ToPunktD(), new PunktD(Oeffn.V0.X, 0), Bemassung.tMassRicht.Y, -XY1);
-				if (reg.Offnreg.rotesMass == RegOeffnung.RotesMass.AchsY)
+				if (reg.Offnreg.rotesMass == reg.Offnreg.RotesMass.AchsY)
 				{
 					Bemassung BOF = (BO as Bemassung);
 					BOF.font = new Font(BOF.font, FontStyle.Bold);
@@ -201,12 +201,12 @@ namespace Ixlavio.Bole
 					BO = new Bemassung(P3, P4,Bemassung.tMassRicht.Y, -XY1);
 					grOeffnMass.AddElem(BO);
 
-					if (reg.Offnreg.rotesMass == RegOeffnung.RotesMass.Breit)
+					if (reg.Offnreg.rotesMass == reg.Offnreg.RotesMass.Breit)
 					{
 						BOBreit.font = new Font(BOBreit.font, FontStyle.Bold);
 						BOBreit.pen = new Pen(Color.Red, 2);
 					}
-					if (reg.Offnreg.rotesMass == RegOeffnung.RotesMass.Hoehe)
+					if (reg.Offnreg.rotesMass == reg.Offnreg.RotesMass.Hoehe)
 					{
 						Bemassung BOF = (BO as Bemassung);
 						BOF.font = new Font(BOF.font, FontStyle.Bold);
@@ -220,7 +220,7 @@ namespace Ixlavio.Bole
 					PunktD P2 = (FendeTix.HL_GeomPV.Vekt_Addit(new Vektor[] { FOeffn.V0, new Vektor(FOeffn.Durchm / 2, 0) })).ToPunktD();
 					BO = new Bemassung(P1, P2, Bemassung.tMassRicht.X, XY2);
 					grOeffnMass.AddElem(BO);
-					if (reg.Offnreg.rotesMass == RegOeffnung.RotesMass.Breit)
+					if (reg.Offnreg.rotesMass == reg.Offnreg.RotesMass.Breit)
 					{
 						Bemassung BOF = (BO as Bemassung);
 						BOF.font = new Font(BOF.font, FontStyle.Bold);
@@ -251,21 +251,21 @@ namespace Ixlavio.Bole
 			// constructor result.
 			switch (reg.ofMX)
 			{
-				case RegOeffnung.OfregX.skouX: P10 = new PunktD(st_Width, skomY); P11 = new PunktD(skouX, skomY); break;
-				case RegOeffnung.OfregX.skomX: P10 = new PunktD(st_Width, skomY); P11 = new PunktD(skomX, skomY); break;
-				case RegOeffnung.OfregX.skooX: P10 = new PunktD(st_Width, skomY); P11 = new PunktD(skooX, skomY); break;
-				case RegOeffnung.OfregX.suooX: P10 = new PunktD(-st_Width, skomY); P11 = new PunktD(skooX, skomY); break;
-				case RegOeffnung.OfregX.suomX: P10 = new PunktD(-st_Width, skomY); P11 = new PunktD(skomX, skomY); break;
-				case RegOeffnung.OfregX.suouX: P10 = new PunktD(-st_Width, skomY); P11 = new PunktD(skouX, skomY); break;
+				case reg.OfregX.skouX: P10 = new PunktD(st_Width, skomY); P11 = new PunktD(skouX, skomY); break;
+				case reg.OfregX.skomX: P10 = new PunktD(st_Width, skomY); P11 = new PunktD(skomX, skomY); break;
+				case reg.OfregX.skooX: P10 = new PunktD(st_Width, skomY); P11 = new PunktD(skooX, skomY); break;
+				case reg.OfregX.suooX: P10 = new PunktD(-st_Width, skomY); P11 = new PunktD(skooX, skomY); break;
+				case reg.OfregX.suomX: P10 = new PunktD(-st_Width, skomY); P11 = new PunktD(skomX, skomY); break;
+				case reg.OfregX.suouX: P10 = new PunktD(-st_Width, skomY); P11 = new PunktD(skouX, skomY); break;
 			}
 			switch (reg.ofMY)
 			{
-				case RegOeffnung.OfregY.skouY: P12 = new PunktD(skomX, st_Height); P13 = new PunktD(skomX, skouY); break;
-				case RegOeffnung.OfregY.skomY: P12 = new PunktD(skomX, st_Height); P13 = new PunktD(skomX, skomY); break;
-				case RegOeffnung.OfregY.skooY: P12 = new PunktD(skomX, st_Height); P13 = new PunktD(skomX, skooY); break;
-				case RegOeffnung.OfregY.suooY: P12 = new PunktD(skomX, -st_Height); P13 = new PunktD(skomX, skooY); break;
-				case RegOeffnung.OfregY.suomY: P12 = new PunktD(skomX, -st_Height); P13 = new PunktD(skomX, skomY); break;
-				case RegOeffnung.OfregY.suouY: P12 = new PunktD(skomX, -st_Height); P13 = new PunktD(skomX, skouY); break;
+				case reg.OfregY.skouY: P12 = new PunktD(skomX, st_Height); P13 = new PunktD(skomX, skouY); break;
+				case reg.OfregY.skomY: P12 = new PunktD(skomX, st_Height); P13 = new PunktD(skomX, skomY); break;
+				case reg.OfregY.skooY: P12 = new PunktD(skomX, st_Height); P13 = new PunktD(skomX, skooY); break;
+				case reg.OfregY.suooY: P12 = new PunktD(skomX, -st_Height); P13 = new PunktD(skomX, skooY); break;
+				case reg.OfregY.suomY: P12 = new PunktD(skomX, -st_Height); P13 = new PunktD(skomX, skomY); break;
+				case reg.OfregY.suouY: P12 = new PunktD(skomX, -st_Height); P13 = new PunktD(skomX, skouY); break;
 			}
 			// These chain dimensions are offset 30 units closer to the opening than the main
 			// dimensions, so the two rows do not overlap.
@@ -273,7 +273,7 @@ namespace Ixlavio.Bole
 			B2 = new Bemassung(P12, P13, Bemassung.tMassRicht.Y, -XY1 + 30);
 			if (B1 != null)
 			{
-				if (reg.Offnreg.rotesMass == RegOeffnung.RotesMass.ZMassX)
+				if (reg.Offnreg.rotesMass == reg.Offnreg.RotesMass.ZMassX)
 				{
 					B1.font = new Font(B1.font, FontStyle.Bold);
 					B1.pen = new Pen(Color.Red, 2);
@@ -282,7 +282,7 @@ namespace Ixlavio.Bole
 			}
 			if (B2 != null)
 			{
-				if (reg.Offnreg.rotesMass == RegOeffnung.RotesMass.ZMassY)
+				if (reg.Offnreg.rotesMass == reg.Offnreg.RotesMass.ZMassY)
 				{
 					B2.font = new Font(B2.font, FontStyle.Bold);
 					B2.pen = new Pen(Color.Red, 2);

@@ -161,7 +161,7 @@ namespace Ixlavio.Bole
             {
                 case DNachweis.tErgebn.zuhoch:
                     tSB_DIN.DisplayStyle = ToolStripItemDisplayStyle.ImageAndText;
-                    tSB_DIN.Image = k.Stop;
+                    tSB_DIN.Image = Resources.Stop;
                     if (Na.Ursache == DNachweis.tUrsacheZuHoch.romax)
                     {
                         tSB_DIN.ToolTipText = "ρ,max<ρ,min";
@@ -177,14 +177,14 @@ namespace Ixlavio.Bole
                     break;
                 case DNachweis.tErgebn.nichterf:
                     tSB_DIN.DisplayStyle = ToolStripItemDisplayStyle.ImageAndText;
-                    tSB_DIN.Image = k.WarningHS;
+                    tSB_DIN.Image = Resources.WarningHS;
                     tSB_DIN.ToolTipText = spl[167] +
                                 "\n v,Ed = " + Nac.v_Eda_List[0].ToString("F1") + " kN/m < v,Rd,ct = " + Nac.v_Rd_ct.ToString("F1") + " kN/m";
                     tSB_DIN.Enabled = true;
                     break;
                 default:
                     tSB_DIN.DisplayStyle = ToolStripItemDisplayStyle.ImageAndText;
-                    tSB_DIN.Image = k.CheckGrammarHS;
+                    tSB_DIN.Image = Resources.CheckGrammarHS;
                     tSB_DIN.ToolTipText = spl[204];
                     tSB_DIN.Enabled = true;
                     break;
@@ -201,21 +201,21 @@ namespace Ixlavio.Bole
             {
                 case DNachweis.tErgebn.zuhoch:
                     tSB_Bole.DisplayStyle = ToolStripItemDisplayStyle.ImageAndText;
-                    tSB_Bole.Image = k.Stop;
+                    tSB_Bole.Image = Resources.Stop;
                     tSB_Bole.ToolTipText = spl[206] +
                                 "\n v,Ed = " + Nac.v_Ed.ToString("F1") + " kN/m > v,Rd,max! (BOLE) =" + Nac.v_Rd_max.ToString("F1") + " kN/m";
                     tSB_Bole.Enabled = false;
                     break;
                 case DNachweis.tErgebn.nichterf:
                     tSB_Bole.DisplayStyle = ToolStripItemDisplayStyle.ImageAndText;
-                    tSB_Bole.Image = k.WarningHS;
+                    tSB_Bole.Image = Resources.WarningHS;
                     tSB_Bole.ToolTipText = spl[167] +
                                 "\n v,Ed = " + Nac.v_Ed.ToString("F1") + " kN/m < v,Rd,ct = " + Nac.v_Rd_ct.ToString("F1") + " kN/m";
                     tSB_Bole.Enabled = true;
                     break;
                 default:
                     tSB_Bole.DisplayStyle = ToolStripItemDisplayStyle.ImageAndText;
-                    tSB_Bole.Image = k.CheckGrammarHS;
+                    tSB_Bole.Image = Resources.CheckGrammarHS;
                     tSB_Bole.ToolTipText = spl[205];
                     tSB_Bole.Enabled = true;
                     break;

@@ -82,7 +82,7 @@ namespace Ixlavio.Bole
                 Rand_L = true;
                 b_RandL.Text = spl[315];
                 b_RandL.ToolTipText = spl[315];
-                chB_RandL.Image = Ixlavio.Bole.Properties.k.PF_R;
+                chB_RandL.Image = Ixlavio.Bole.Properties.Resources.PF_R;
                 tLP_Graf.ColumnStyles[0].Width = 70;
             }
             else
@@ -90,7 +90,7 @@ namespace Ixlavio.Bole
                 Rand_L = false;
                 b_RandL.Text = spl[166];
                 b_RandL.ToolTipText = spl[166];
-                chB_RandL.Image = Ixlavio.Bole.Properties.k.PF_L;
+                chB_RandL.Image = Ixlavio.Bole.Properties.Resources.PF_L;
                 tLP_Graf.ColumnStyles[0].Width = 0;
             }
             FormularAktualisieren(null);
@@ -102,7 +102,7 @@ namespace Ixlavio.Bole
                 Rand_U = true;
                 b_RandU.Text = spl[315];
                 b_RandU.ToolTipText = spl[315];
-                chB_RandU.Image = Ixlavio.Bole.Properties.k.PF_O;
+                chB_RandU.Image = Ixlavio.Bole.Properties.Resources.PF_O;
                 tLP_Graf.RowStyles[2].Height = 70;
             }
             else
@@ -110,7 +110,7 @@ namespace Ixlavio.Bole
                 Rand_U = false;
                 b_RandU.Text = spl[166];
                 b_RandU.ToolTipText = spl[166];
-                chB_RandU.Image = Ixlavio.Bole.Properties.k.PF_U;
+                chB_RandU.Image = Ixlavio.Bole.Properties.Resources.PF_U;
                 tLP_Graf.RowStyles[2].Height = 0;
             }
             if (aktPos.St_form != Nachweis.tSt_Form.WandEnd) FormularAktualisieren(null);
@@ -122,7 +122,7 @@ namespace Ixlavio.Bole
                 Rand_R = true;
                 b_RandR.Text = spl[315];
                 b_RandR.ToolTipText = spl[315];
-                chB_RandR.Image = Ixlavio.Bole.Properties.k.PF_L;
+                chB_RandR.Image = Ixlavio.Bole.Properties.Resources.PF_L;
                 tLP_Graf.ColumnStyles[2].Width = 70;
             }
             else
@@ -130,7 +130,7 @@ namespace Ixlavio.Bole
                 Rand_R = false;
                 b_RandR.Text = spl[166];
                 b_RandR.ToolTipText = spl[166];
-                chB_RandR.Image = Ixlavio.Bole.Properties.k.PF_R;
+                chB_RandR.Image = Ixlavio.Bole.Properties.Resources.PF_R;
                 tLP_Graf.ColumnStyles[2].Width = 0;
             }
             FormularAktualisieren(null);
@@ -142,7 +142,7 @@ namespace Ixlavio.Bole
                 Rand_O = true;
                 b_RandO.Text = spl[315];
                 b_RandO.ToolTipText = spl[315];
-                chB_RandO.Image = Ixlavio.Bole.Properties.k.PF_U;
+                chB_RandO.Image = Ixlavio.Bole.Properties.Resources.PF_U;
                 tLP_Graf.RowStyles[0].Height = 70;
             }
             else
@@ -150,7 +150,7 @@ namespace Ixlavio.Bole
                 Rand_O = false;
                 b_RandO.Text = spl[166];
                 b_RandO.ToolTipText = spl[166];
-                chB_RandO.Image = Ixlavio.Bole.Properties.k.PF_O;
+                chB_RandO.Image = Ixlavio.Bole.Properties.Resources.PF_O;
                 tLP_Graf.RowStyles[0].Height = 0;
             }
             FormularAktualisieren(null);
@@ -860,22 +860,22 @@ namespace Ixlavio.Bole
                 switch (aktPos.BoleTyp)
                 {
                     case Ixlavio.Bole.Bolzenleiste.tBoleTypen.Bole_F:
-                        pa_BOLE_Stand.BackgroundImage = Bole.Properties.k.Bole_F;
+                        pa_BOLE_Stand.BackgroundImage = Bole.Properties.Resources.Bole_F;
                         break;
                     case Ixlavio.Bole.Bolzenleiste.tBoleTypen.Bole_O:
-                        pa_BOLE_Stand.BackgroundImage = Bole.Properties.k.Bole_O;
+                        pa_BOLE_Stand.BackgroundImage = Bole.Properties.Resources.Bole_O;
                         break;
                     case Ixlavio.Bole.Bolzenleiste.tBoleTypen.Bole_U:
-                        pa_BOLE_Stand.BackgroundImage = Bole.Properties.k.Bole_U;
+                        pa_BOLE_Stand.BackgroundImage = Bole.Properties.Resources.Bole_U;
                         break;
                     case Ixlavio.Bole.Bolzenleiste.tBoleTypen.Standard:
-                        pa_BOLE_Stand.BackgroundImage = Bole.Properties.k.Bole_Standard;
+                        pa_BOLE_Stand.BackgroundImage = Bole.Properties.Resources.Bole_Standard;
                         break;
                     case Ixlavio.Bole.Bolzenleiste.tBoleTypen.Bole_O_Sond:
-                        pa_BOLE_Stand.BackgroundImage = Bole.Properties.k.Bole_O;
+                        pa_BOLE_Stand.BackgroundImage = Bole.Properties.Resources.Bole_O;
                         break;
                     case Ixlavio.Bole.Bolzenleiste.tBoleTypen.Bole_U_Sond:
-                        pa_BOLE_Stand.BackgroundImage = Bole.Properties.k.Bole_U;
+                        pa_BOLE_Stand.BackgroundImage = Bole.Properties.Resources.Bole_U;
                         break;
                     default:
                         break;
