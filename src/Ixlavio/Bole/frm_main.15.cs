@@ -714,6 +714,14 @@ namespace Ixlavio.Bole
             }
         }
 
+        public struct sct_Item
+        {
+            public string Version, Project, RemP, ProjectNo, User, Date, Item;
+            public int Number, Code, aktiv;
+        }
+
+        public enum Sprachen { DE = 0, PL, ENG, FRA, ITA, BIH, HR, HU, SI, SRB, TCH, NL, FI, BG }
+
         public class ProjDaten
         {
             public string Sachbearbeiter;

@@ -57,6 +57,41 @@ namespace Ixlavio.Bole
 		Version NeuesteVersion = new Version();
 		string UpdateSetupDatei = null;
 
+		// Anzahl der Eintraege in Item_Dat
+		const int maxItem = 25;
+		// "Batch" bei Start mit /i <Parameterdatei>, sonst "Non-Batch"
+		static string mode;
+		public string versionsText;
+		public RegForm regForm;
+		public DataView Pos_Data_View;
+		Raendermasse RaeMass;
+
+		frm_neuPos f_newPosit;
+		frm_VerbNachw f_VerNach;
+		frm_Bewehrungsgrad f_BewGr;
+		frm_set f_set;
+		frm_project f_Project;
+		frm_dxf f_dxf;
+		frm_AbfrageSpeichern f_AbfSpei;
+		frm_info f_info;
+		frm_Bewehrungsgr_Abfr f_BewAbfr;
+		frm_PosName f_PosName_dialog;
+
+		// Fensterlage aus crt.ini
+		int px, py, pw, ph;
+		ControlSize CSize;
+
+		DataRelation relOeffn;
+		DataRelation relStueck;
+		Fehlertexte fehlerTexte;
+		// DIN-Gegenstueck der aktuellen Position (DIN_BOLE <-> DIN_Konv)
+		Posit CopyPos;
+		Posit.tRand _rand;
+		netDxf.DxfDocument vDXF;
+
+		// gesetzt, solange FormularAktualisieren die Eingabefelder beschreibt
+		bool BeimAktualis = false;
+
 		#region Graphenobjekte
 		#region main
 		public DrawObj GrDraufsGrafik = new DrawObj();
@@ -95,6 +130,10 @@ namespace Ixlavio.Bole
 
 		public DrawObj grTextEing = new DrawObj();
 		public DrawObj grTextErg = new DrawObj();
+
+		// Masse der Stuetze (Draufsicht) und der Platte (Schnitt)
+		Bemassung gr_xMass, gr_yMass, gr_trHaLoMass;
+		Bemassung hMass, dMass, cuMass, coMass;
 
 		#endregion
 		#endregion
