@@ -409,6 +409,112 @@ namespace Ixlavio.Bole
             GrafPaDr.Invalidate();
         }
         /// <summary>
+        /// Umriss der Stuetze (aus den Stuetzenpunkten aktPos.St_Pkt, Linien und Boegen wie beim
+        /// Rundschnitt u0) als gefuellte Flaeche.
+        /// </summary>
+        void ZeichneStuetze()
+        {
+            grStuet.Clear();
+            grStuet.pen = new Pen(Color.Black, 2);
+            grStuet.FillBrush = new SolidBrush(Color.LightGray);
+            grStuet.Fill = true;
+            foreach (Nachweis.U_kr.Elem_ukr el in Nachweis.U0.GibUmfangElemente(aktPos))
+            {
+                if (el is Nachweis.U_kr.Bogen_ukr)
+                {
+                    Nachweis.U_kr.Bogen_ukr bg = el as Nachweis.U_kr.Bogen_ukr;
+                    grStuet.AddElem(new HLGrPa.Bogen(bg.MtlPkt, bg.AnfPkt, bg.EndPkt));
+                }
+                else grStuet.AddElem(new HLGrPa.Linie(el.AnfPkt, el.EndPkt));
+            }
+            grStuet.CloseFigure();
+            GrDraufsGrafik.AddElem(grStuet);
+        }
+        /// <summary>
+        /// Stuetzenachsen; die Linien selbst entstehen in GibAchsen, wenn die Bildgroesse bekannt ist.
+        /// </summary>
+        void ZeichneAchsen()
+        {
+            grAchs.Clear();
+            grAchs.pen = new Pen(Color.DimGray, 1);
+            grAchs.pen.DashPattern = HLGrPa.DashDotStyle_Lang;
+            GrDraufsGrafik.AddElem(grAchs);
+        }
+        /// <summary>
+        /// Fuellt grAchs mit den beiden Achsen durch den Stuetzenmittelpunkt, etwas ueber Rec hinaus.
+        /// </summary>
+        HLGrPa.DrawObj GibAchsen(RectangleF Rec)
+        {
+            grAchs.Clear();
+            float ueb = (Rec.Width + Rec.Height) / 40;
+            grAchs.AddElem(new HLGrPa.Linie(new PunktD(Rec.Left - ueb, 0), new PunktD(Rec.Right + ueb, 0)), false);
+            grAchs.AddElem(new HLGrPa.Linie(new PunktD(0, Rec.Top - ueb), new PunktD(0, Rec.Bottom + ueb)), false);
+            return grAchs;
+        }
+        /// <summary>
+        /// Freie Plattenraender (aktPos.Ra1/Ra2: Abstand zur Stuetzenseite, Winkel) als Linien ueber
+        /// die Bildbreite bzw. -hoehe, dazu die Randmasse (RaeMass).
+        /// </summary>
+        void ZeichneRand(float Breite, float Hoehe)
+        {
+            grRand.Clear();
+            grRand.pen = new Pen(Color.Black, 2);
+            RaeMass.RandMassDeaktivieren();
+            float scale = (Breite + Hoehe) / 1000;
+            double laenge = Math.Max(Breite, Hoehe);
+            if (aktPos.Ra1_StAb >= 0) _ZeichneRand(aktPos.Ra1_StAb, aktPos.Ra1_MittAb, aktPos.Ra1_Wi, laenge, scale);
+            if (aktPos.Ra2_StAb >= 0) _ZeichneRand(aktPos.Ra2_StAb, aktPos.Ra2_MittAb, aktPos.Ra2_Wi, laenge, scale);
+            grRand.AddElem(RaeMass.grRandMass);
+            HLGrPa.DrawObj.DefaultUndo();
+            GrDraufsGrafik.AddElem(grRand);
+        }
+        /// <summary>
+        /// Ein Rand: Lot vom Stuetzenmittelpunkt (Laenge MittAb) in Richtung des Randes, der Rand
+        /// laeuft quer dazu unter dem Winkel Wi (0 = unten, 90 = rechts, 180 = oben, 270 = links).
+        /// </summary>
+        void _ZeichneRand(double StAb, double MittAb, double Wi, double laenge, float scale)
+        {
+            double w = Wi / 180 * Math.PI;
+            PunktD Fuss = new PunktD(Math.Sin(w) * MittAb, -Math.Cos(w) * MittAb);
+            Vektor t = new Vektor(Math.Cos(w) * laenge, Math.Sin(w) * laenge);
+            grRand.AddElem(new HLGrPa.Linie(HL_GeomPV.Vekt_Addit(Fuss.ToVektor(), HL_GeomPV.Vekt_Multip(t, -1)).ToPunktD(),
+                                            HL_GeomPV.Vekt_Addit(Fuss.ToVektor(), t).ToPunktD()), false);
+            Raendermasse.eRand rand = Raendermasse.eRand.U;
+            if (Wi > 45 && Wi <= 135) rand = Raendermasse.eRand.R;
+            if (Wi > 135 && Wi <= 225) rand = Raendermasse.eRand.O;
+            if (Wi > 225 && Wi <= 315) rand = Raendermasse.eRand.L;
+            RaeMass.ZeichneRandMass(rand, StAb, scale);
+        }
+        /// <summary>
+        /// Masse der Stuetze: Breite (gr_xMass) ueber, Hoehe (gr_yMass) rechts von Abstandrec. Beim
+        /// Wandende mit Loch am Ende zusaetzlich der Abstand der Lochoberkante zur Wandoberkante
+        /// (gr_trHaLoMass), sichtbar erst bei der Eingabe von by.
+        /// </summary>
+        void ZeichneStuetzeMass(RectangleF Abstandrec, RectangleF scalerec)
+        {
+            grStuetzMass.Clear();
+            float Af = (scalerec.Width + scalerec.Height) / 1000;
+            HLGrPa.Bemassung.Defaultscale = Af;
+            HLGrPa.DrawObj.DefaultPen = new Pen(Color.Black, 1);
+            double b2 = aktPos.st_Width / 2;
+            double h2 = aktPos.st_Height / 2;
+            gr_xMass = new HLGrPa.Bemassung(new PunktD(-b2, h2), new PunktD(b2, h2), HLGrPa.Bemassung.tMassRicht.X, (Abstandrec.Bottom - h2) / Af + 20);
+            gr_yMass = new HLGrPa.Bemassung(new PunktD(b2, -h2), new PunktD(b2, h2), HLGrPa.Bemassung.tMassRicht.Y, -((Abstandrec.Right - b2) / Af + 20));
+            grStuetzMass.AddElem(gr_xMass, gr_yMass);
+            gr_trHaLoMass = null;
+            if (aktPos.St_form == Nachweis.tSt_Form.WandEnd && aktPos.Oeffn.Count > 0 && aktPos.Oeffn[0].Trhalo)
+            {
+                Nachweis.Oeffnung Loch = aktPos.Oeffn[0];
+                SizeF gr = Loch.GetSize();
+                double xL = Loch.X - gr.Width / 2;
+                gr_trHaLoMass = new HLGrPa.Bemassung(new PunktD(xL, h2), new PunktD(xL, Loch.Y + gr.Height / 2), HLGrPa.Bemassung.tMassRicht.Y, 20);
+                gr_trHaLoMass.Aktiv = false;
+                grStuetzMass.AddElem(gr_trHaLoMass);
+            }
+            HLGrPa.DrawObj.DefaultUndo();
+            GrDraufsGrafik.AddElem(grStuetzMass);
+        }
+        /// <summary>
         /// alle Zeichenobjekte mit Löschen
         /// </summary>
         private void AllesLoeschen()

@@ -407,7 +407,7 @@ namespace Ixlavio.Bole
         private void checkUpdates()
         {
             string strDateiname = "VersionBOLE.sbinfo";
-            string UrlInfoDatei = "https://downloads.example/Software/BOLE/" + strDateiname;
+            string UrlInfoDatei = Properties.Settings.Default.UpdateServer + strDateiname;
             sBP_Versionaktual.Text = spl[556];
 
             string LokDateiinfo = Path.Combine(Path.GetTempPath(), strDateiname);
@@ -491,7 +491,7 @@ namespace Ixlavio.Bole
         {
             get
             {
-                return "https://downloads.example/Software/BOLE/BOLE_setup.exe";
+                return Properties.Settings.Default.UpdateServer + "BOLE_setup.exe";
             }
         }
 

@@ -302,6 +302,22 @@ namespace Ixlavio.Bole
 		#region ZeichneOeffn
 
 		/// <summary>
+		/// Funktion zur Erzeugung der Grafik des Umrisses der Öffnung Oeffn (mit dem aktuellen DefaultPen).
+		/// </summary>
+		public DrawObj _ZeichneOeffn(Oeffnung Oeffn)
+		{
+			DrawObj GrO = new DrawObj();
+			if (Oeffn is Oeffn_Rund)
+				GrO.AddElem(new Kreis(Oeffn.V0.ToPunktD(), (Oeffn as Oeffn_Rund).Durchm / 2));
+			else
+			{
+				Oeffn_Reck OffnR = Oeffn as Oeffn_Reck;
+				GrO.AddElem(new Rechteck(OffnR.V0.ToPunktD(), OffnR.Breite, OffnR.Hoehe));
+			}
+			return GrO;
+		}
+
+		/// <summary>
 		/// Funktion zur Erzeugung der Grapfik der Öffnungsvektoren
 		/// und anschließende Zeichnung dieser auf das entsprechende Blatt
 		/// </summary>

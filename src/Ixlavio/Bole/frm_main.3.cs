@@ -923,6 +923,140 @@ namespace Ixlavio.Bole
 
 		}
 
+		private void frm_main_Shown(object sender, EventArgs e)
+		{
+			LoadFertig = true;
+			// Eine waehrend des Ladens gefundene neuere Version wird jetzt gemeldet.
+			if (NeuesteVersion > version) UpdateMessageZeigen();
+		}
+
+		/// <summary>
+		/// Zentrale Aktualisierung nach jeder Eingabe und beim Laden einer Position: aktPos wird neu
+		/// ausgewertet und in die Eingabefelder geschrieben (BeimAktualis haelt deren Ereignisse
+		/// dabei von aktPos fern), die Ergebnisse gelten als ueberholt, Draufsicht und Schnitt
+		/// werden neu gezeichnet und der Knoten im Projektbaum traegt den Positionsnamen.
+		/// </summary>
+		public void FormularAktualisieren(object sender)
+		{
+			bool warAktualis = BeimAktualis;
+			BeimAktualis = true;
+			aktPos.Werte_Aktualisieren();
+
+			tSCB_Norm.SelectedItem = ParameterFabrik.GibNormText(aktPos.Norm);
+			tSB_DIN.Checked = aktPos.Norm == tNorm.DIN_Konv;
+			tSB_Bole.Checked = aktPos.Norm == tNorm.DIN_BOLE;
+			TB_PosName.Text = aktPos.Name;
+
+			nTB_VEd.Double = aktPos.V_Ed;
+			nTB_VEd_dyn.Double = aktPos.V_Ed_dyn;
+			coB_PlArt.SelectedIndex = (int)aktPos.PlattenArt;
+			chB_VBNmit.Checked = regPos.mitVBN;
+			nTB_BodPress.Double = aktPos.BodenPress;
+			nTB_E_x.Double = aktPos.Fund_X;
+			nTB_E_y.Double = aktPos.Fund_Y;
+			TabRowResize(nTB_BodPress, aktPos.PlattenArt == tPlatte.BodenPl);
+			TabRowResize(nTB_E_x, aktPos.PlattenArt == tPlatte.EF);
+
+			// Stuetze; beim Wandende mit Loch am Ende steht in by der Abstand Lochoberkante - Wandoberkante
+			bool trHaLo = aktPos.St_form == tSt_Form.WandEnd && aktPos.Oeffn.Count > 0 && aktPos.Oeffn[0].Trhalo;
+			b_St_Rechteck.Checked = aktPos.St_form == tSt_Form.Rechteck;
+			b_St_Rund.Checked = aktPos.St_form == tSt_Form.Rund;
+			b_St_Oval.Checked = aktPos.St_form == tSt_Form.Oval;
+			b_St_WandEnd.Checked = aktPos.St_form == tSt_Form.WandEnd && !trHaLo;
+			b_St_WandEnd_Loch.Checked = trHaLo;
+			b_St_WandEck.Checked = aktPos.St_form == tSt_Form.WandEck;
+			nTB_St_bx.Double = aktPos.St_a;
+			nTB_St_by.Double = trHaLo ? aktPos.Oeffn[0].skoo_Y : aktPos.St_b;
+			TabRowResize(nTB_St_bx, aktPos.St_form != tSt_Form.WandEck);
+			TabRowResize(nTB_St_by, aktPos.St_form == tSt_Form.Rechteck || aktPos.St_form == tSt_Form.Oval || trHaLo);
+			nTB_h.Double = aktPos.h;
+			nTB_d.Double = aktPos.dm;
+			nTB_co.Double = aktPos.c_o;
+			nTB_cu.Double = aktPos.c_u;
+			setRandGrafFuellen(1);
+
+			// Lasterhoehungsfaktor; Momente nur fuer die genaue Berechnung
+			chB_Beta_Auto.Checked = aktPos.met_Beta != tMet_Beta.manuel;
+			rB_Bett_genau.Checked = aktPos.met_Beta == tMet_Beta.genau;
+			rB_bett_nachSit.Checked = aktPos.met_Beta == tMet_Beta.faktoren;
+			ntB_beta.Double = aktPos.Beta;
+			chB_Betared.Checked = aktPos.BetRedCalc;
+			chB_kappaaMan.Checked = !aktPos.Kappa_a_man;
+			nTB_M_Ed.Double = aktPos.M_Ed_Knoten_X;
+			nTB_M_Edx.Double = aktPos.M_Ed_Knoten_X;
+			nTB_M_Edy.Double = aktPos.M_Ed_Knoten_Y;
+			bool genau = aktPos.met_Beta == tMet_Beta.genau;
+			TabRowResize(nTB_M_Ed, genau && (aktPos.Norm == tNorm.DIN_BOLE || aktPos.Norm == tNorm.DIN_Konv));
+			TabRowResize(nTB_M_Edx, genau && (aktPos.Norm == tNorm.EC2 || aktPos.Norm == tNorm.EC2_AT || aktPos.DN is Nachweis_EC2_UNIVERSAL));
+
+			BetonCombBoxFüllen();
+			CoB_BetKl.SelectedIndex = aktPos.AktBetNr;
+			StahlCombBoxFüllen();
+			CoB_StKl.SelectedIndex = aktPos.AktStaNr;
+			nTB_rox.Double = aktPos.ro_x;
+			nTB_roy.Double = aktPos.ro_y;
+			nTB_rol.Double = aktPos.ro_l;
+
+			// Leistenarten je nach Platte und Norm; eine nicht angebotene Art wird durch die erste ersetzt
+			string[] arten;
+			if (aktPos.PlattenArt == tPlatte.ElemPl) arten = aktPos.Norm == tNorm.PN ? BOLETypen.PNElem : BOLETypen.DINElem;
+			else arten = aktPos.Norm == tNorm.PN ? BOLETypen.PNOrt : BOLETypen.DINOrt;
+			if (Array.IndexOf(arten, BoleArtNamen[(int)aktPos.BoleTyp]) < 0) aktPos.BoleTyp = GibBoleArt(arten[0]);
+			cb_InhaltFestlegen(cB_BolArt, arten);
+			cB_BolArt.SelectedItem = BoleArtNamen[(int)aktPos.BoleTyp];
+			chB_XL_Leiste.Checked = aktPos.XL_Leiste;
+			nu_minAnzLei.Value = aktPos.minAnzLeist;
+			chB_10.Checked = aktPos.B_ds.Contains(10);
+			chB_12.Checked = aktPos.B_ds.Contains(12);
+			chB_14.Checked = aktPos.B_ds.Contains(14);
+			chB_16.Checked = aktPos.B_ds.Contains(16);
+			chB_20.Checked = aktPos.B_ds.Contains(20);
+			chB_25.Checked = aktPos.B_ds.Contains(25);
+
+			nUD_AnzStutz.Value = regPos.AnzStutz;
+			nUD_SeitenNR.Value = regPos.SeitenNR;
+			tB_PosBeschr.Text = regPos.beschreibung;
+			_ToolTipAktualisieren();
+			BeimAktualis = warAktualis;
+
+			// Eine Eingabe (nicht das Laden) macht die Position ungespeichert; Ergebnisse gelten nicht mehr.
+			if (!BeimPositionLaden) regForm.PosUebernommen = false;
+			Berechnet = false;
+			if (aktPos.Norm == tNorm.DIN_Konv) ZeichneAllesKonv();
+			else ZeichneAllesBOLE();
+
+			if (ProjTreeView.SelectedNode != null && ProjTreeView.SelectedNode.Parent != null)
+			{
+				ProjTreeView.SelectedNode.Text = aktPos.Name;
+				ProjTreeView.SelectedNode.Name = aktPos.Name;
+			}
+		}
+
+		/// <summary>
+		/// Laedt die im Projektbaum gewaehlte Position; der Projektknoten selbst traegt keine Daten.
+		/// </summary>
+		private void ProjTreeView_AfterSelect(object sender, TreeViewEventArgs e)
+		{
+			if (e.Node != null && e.Node.Parent != null)
+				Position_Laden(e.Node.Name);
+		}
+
+		/// <summary>
+		/// Umbenennen einer Position im Baum. Ein belegter Name wird ueber den Namensdialog ersetzt, der
+		/// Knoten zeigt danach den tatsaechlich vergebenen Namen. Der Projektknoten wird nicht umbenannt.
+		/// </summary>
+		private void ProjTreeView_AfterLabelEdit(object sender, NodeLabelEditEventArgs e)
+		{
+			if (e.Node.Parent != null && !string.IsNullOrEmpty(e.Label) && e.Label != aktPos.Name)
+			{
+				PositNameAendern(e.Label);
+				e.CancelEdit = true;
+				e.Node.Text = aktPos.Name;
+				e.Node.Name = aktPos.Name;
+			}
+			else if (e.Node.Parent == null) e.CancelEdit = true;
+		}
+
 		/// <summary>
 		/// Shows a warning only when the cause is a Bolzenleiste.Veraenderung. spl[578] takes par2
 		/// as {0} and par1 as {1}.

@@ -824,6 +824,349 @@ namespace Ixlavio.Bole
 
         }
 
+        private void b_emf_Click(object sender, EventArgs e)
+        {
+          // As with DXF, the button is disabled only after an automatic export.
+          if (Emf_Out(false)) b_emf.Enabled = false;
+        }
+
+        private void b_tif_Click(object sender, EventArgs e)
+        {
+          if (Tiff_Out(false)) b_tif.Enabled = false;
+        }
+
+        private void b_emf_MouseEnter(object sender, EventArgs e)
+        {
+          sBP_Hilfe.Text = spl[64];
+          if (reg.AusgabePathes.emfAusgabeAuto) sBP_Hilfe.Text = spl[64] + " " + reg.AusgabePathes.emfAusgabePfad;
+        }
+
+        private void b_tif_MouseEnter(object sender, EventArgs e)
+        {
+          sBP_Hilfe.Text = spl[63];
+          if (reg.AusgabePathes.tiffAusgabeAuto) sBP_Hilfe.Text = spl[63] + " " + reg.AusgabePathes.tiffAusgabePfad;
+        }
+
+        private void b_Print_Click(object sender, EventArgs e)
+        {
+          pro_prn_print();
+        }
+
+        private void b_Print_Preview_Click(object sender, EventArgs e)
+        {
+          pro_prn_pre();
+        }
+
+        private void b_Print_Settings_Click(object sender, EventArgs e)
+        {
+          prn_setup();
+        }
+
+        private void druckereinstellungenToolStripMenuItem_Click_1(object sender, EventArgs e)
+        {
+          prn_setup();
+        }
+
+        private void seitenansichtToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+          pro_prn_pre();
+        }
+
+        private void druckToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+          pro_prn_print();
+        }
+
+        private void toolStrip_File_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
+        {
+          // Toolbar items take no focus, so the field being edited is validated first and its value
+          // is part of what gets saved or printed.
+          Validate();
+        }
+
+        /// <summary>
+        /// Shows the recent files (reg.LastFiles) in the file menu; unused slots are hidden.
+        /// </summary>
+        private void dateiToolStripMenuItem_DropDownOpened(object sender, EventArgs e)
+        {
+          string[] namen = reg.LastFiles.GibListeNamen();
+          ToolStripMenuItem[] items = { tSMI_File0, tSMI_File1, tSMI_File2, tSMI_File3 };
+          for (int i = 0; i < items.Length; i++)
+          {
+            items[i].Text = namen[i];
+            items[i].ToolTipText = reg.LastFiles.GibListePfade()[i];
+            items[i].Visible = !string.IsNullOrEmpty(namen[i]);
+          }
+        }
+
+        private void tSMI_File0_Click(object sender, EventArgs e)
+        {
+          Projekt_Laden(reg.LastFiles.GibListePfade()[0]);
+        }
+
+        private void tSMI_File1_Click(object sender, EventArgs e)
+        {
+          Projekt_Laden(reg.LastFiles.GibListePfade()[1]);
+        }
+
+        private void tSMI_File2_Click(object sender, EventArgs e)
+        {
+          Projekt_Laden(reg.LastFiles.GibListePfade()[2]);
+        }
+
+        private void tSMI_File3_Click(object sender, EventArgs e)
+        {
+          Projekt_Laden(reg.LastFiles.GibListePfade()[3]);
+        }
+
+        private void openProjektDialog_FileOk(object sender, System.ComponentModel.CancelEventArgs e)
+        {
+          // The chosen file is read by Projekt_Laden once the dialog returns OK.
+        }
+
+        private void polskiToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+          // A click on the current language keeps it selected.
+          if (!polskiToolStripMenuItem.Checked) polskiToolStripMenuItem.Checked = true;
+        }
+
+        private void tschechischToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+          if (!tschechischToolStripMenuItem.Checked) tschechischToolStripMenuItem.Checked = true;
+        }
+
+        private void toolStripMenuItemFlachdecke_Click(object sender, EventArgs e)
+        {
+          HilfeDokumentZeigen("Flachdecke.pdf");
+        }
+
+        private void bodenplatteToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+          HilfeDokumentZeigen("Bodenplatte.pdf");
+        }
+
+        private void verbundnachweisToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+          HilfeDokumentZeigen("Verbundnachweis.pdf");
+        }
+
+        /// <summary>
+        /// Opens a help document next to the program, as the other help menu items do.
+        /// </summary>
+        private void HilfeDokumentZeigen(string datei)
+        {
+            try
+            {
+                Process.Start(reg.Path_AppStart + "\\" + datei);
+            }
+            catch
+            {
+                MessageBox.Show(spl[193], spl[93], MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            }
+        }
+
+        private void versionsverlaufToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+          new frm_Versionen().ShowDialog();
+        }
+
+        private void sBP_Update_Click(object sender, EventArgs e)
+        {
+          UpdateMessageZeigen();
+        }
+
+        private void tSB_nachOben_Click(object sender, EventArgs e)
+        {
+          PositionVerschieben(-1);
+        }
+
+        private void tSB_nachUnten_Click(object sender, EventArgs e)
+        {
+          PositionVerschieben(1);
+        }
+
+        /// <summary>
+        /// Swaps the sort number (SortCol) of the current position with its neighbour in the
+        /// given direction and rebuilds the tree; the position stays loaded as it is.
+        /// </summary>
+        private void PositionVerschieben(int richtung)
+        {
+          SortColumnAkt();
+          int i = 0;
+          while (i < Pos_Data_View.Count && Convert.ToString(Pos_Data_View[i].Row["Name"]) != aktPos.Name) i++;
+          int j = i + richtung;
+          if (i < Pos_Data_View.Count && j >= 0 && j < Pos_Data_View.Count)
+          {
+            System.Data.DataRow a = Pos_Data_View[i].Row;
+            System.Data.DataRow b = Pos_Data_View[j].Row;
+            a[dc_Pos_Sort.ColumnName] = j;
+            b[dc_Pos_Sort.ColumnName] = i;
+            setProjTree();
+            ProjTreeView.AfterSelect -= ProjTreeView_AfterSelect;
+            ProjTreeView.SelectedNode = ProjTreeView.Nodes["Positions"].Nodes[aktPos.Name];
+            ProjTreeView.AfterSelect += ProjTreeView_AfterSelect;
+            regForm.ProjGespeichert = false;
+          }
+        }
+
+        private void b_BetaHilfe_Click(object sender, EventArgs e)
+        {
+          BetaHilfeZeigen(spl[361] + "\r\n\r\n" + spl[362] + "\r\n\r\n" + spl[363] + "\r\n\r\n" + spl[364]);
+        }
+
+        private void b_BetaredHilfe_Click(object sender, EventArgs e)
+        {
+          BetaHilfeZeigen(spl[515]);
+        }
+
+        /// <summary>
+        /// Unfolds the help text on the plan; b_Beta_Falten folds it again.
+        /// </summary>
+        private void BetaHilfeZeigen(string text)
+        {
+          textBox1.Text = text;
+          textBox1.Visible = true;
+          b_Beta_Falten.Visible = true;
+          textBox1.BringToFront();
+          b_Beta_Falten.BringToFront();
+        }
+
+        private void button1_Click_1(object sender, EventArgs e)
+        {
+          textBox1.Visible = false;
+          b_Beta_Falten.Visible = false;
+        }
+
+        private void textBox1_Click(object sender, EventArgs e)
+        {
+          button1_Click_1(sender, e);
+        }
+
+        private void button1_Click_2(object sender, EventArgs e)
+        {
+          f_VerNach.ShowDialog();
+        }
+
+        /// <summary>
+        /// Turns the lattice girder drawing by 90 degrees; only the drawing changes.
+        /// </summary>
+        private void chBSGTV_CheckedChanged(object sender, EventArgs e)
+        {
+          if (!BeimAktualis)
+          {
+            aktPos.GittTrVert = chBSGTV.Checked;
+            GrDraufsVBN.Clear();
+            ZeichneSGT_U();
+            ZeichneMassSGT(grSGTU.Groesse, reg.DraufsichtGroesse);
+            GrafPaDr.Invalidate();
+          }
+        }
+
+        /// <summary>
+        /// Batch run: every position of the project is loaded, calculated and taken over in turn.
+        /// </summary>
+        private void bTest_Click(object sender, EventArgs e)
+        {
+          foreach (TreeNode node in ProjTreeView.Nodes["Positions"].Nodes)
+          {
+            ProjTreeView.SelectedNode = node;
+            bBerech_Click(sender, e);
+            Position_Uebern();
+          }
+        }
+
+        private void b_St_WandEnd_Loch_Click_1(object sender, EventArgs e)
+        {
+          // A click on the active button unchecks it; the shape buttons are set back from aktPos.
+          if (!b_St_WandEnd_Loch.Checked) FormularAktualisieren(sender);
+        }
+
+        private void nTB_Enter(object sender, EventArgs e)
+        {
+          (sender as TextBox).SelectAll();
+        }
+
+        private void nTB_St_bx_Validating(object sender, System.ComponentModel.CancelEventArgs e)
+        {
+          // The value is taken over in nTB_St_bx_Valid.
+        }
+
+        /// <summary>
+        /// The stud diameters allowed for the rails; at least one stays selected.
+        /// </summary>
+        private void chB_Durchm_CheckedChanged(object sender, EventArgs e)
+        {
+          if (!BeimAktualis)
+          {
+            List<int> ds = new List<int>();
+            if (chB_10.Checked) ds.Add(10);
+            if (chB_12.Checked) ds.Add(12);
+            if (chB_14.Checked) ds.Add(14);
+            if (chB_16.Checked) ds.Add(16);
+            if (chB_20.Checked) ds.Add(20);
+            if (chB_25.Checked) ds.Add(25);
+            if (ds.Count > 0)
+            {
+              aktPos.B_ds.Clear();
+              aktPos.B_ds.AddRange(ds);
+              ErgebnLosch();
+            }
+            FormularAktualisieren(sender);
+          }
+        }
+
+        private void chB_16_MouseEnter(object sender, EventArgs e)
+        {
+          sBP_Hilfe.Text = spl[368];
+        }
+
+        private void nTB_E_x_Validated(object sender, EventArgs e)
+        {
+          if (aktPos.Fund_X != nTB_E_x.Double && !BeimAktualis)
+          {
+            aktPos.Fund_X = nTB_E_x.Double;
+            FormularAktualisieren(sender);
+          }
+        }
+
+        private void nTB_E_y_Validated(object sender, EventArgs e)
+        {
+          if (aktPos.Fund_Y != nTB_E_y.Double && !BeimAktualis)
+          {
+            aktPos.Fund_Y = nTB_E_y.Double;
+            FormularAktualisieren(sender);
+          }
+        }
+
+        private void nTB_E_x_MouseEnter(object sender, EventArgs e)
+        {
+          sBP_Hilfe.Text = lab_ex.Text;
+        }
+
+        private void nTB_E_y_MouseEnter(object sender, EventArgs e)
+        {
+          sBP_Hilfe.Text = lab_ey.Text;
+        }
+
+        private void lab_ey_Click(object sender, EventArgs e)
+        {
+          nTB_E_y.Focus();
+        }
+
+        private void label_ey_Click(object sender, EventArgs e)
+        {
+          nTB_E_y.Focus();
+        }
+
+        private void rB_Left_CheckedChanged(object sender, EventArgs e)
+        {
+          // panel4 with rB_Left and rB_Right is never shown.
+        }
+
+        private void radioButton2_CheckedChanged(object sender, EventArgs e)
+        {
+        }
+
 
 
 

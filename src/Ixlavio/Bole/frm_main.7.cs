@@ -27,9 +27,8 @@ namespace Ixlavio.Bole {
                         // and 88 units below its top to clear the header. Its height is the frame
                         // height minus 125.
                         druck01(ppea.Graphics, bounds.Left + 10, bounds.Top + 78 + 10, bounds.Width - 20, bounds.Height - 85 - 40);
-                        // Each case ends the job unless the counter is already past this page.
-                        // With 1 or 2 that comparison is false, so one call here never asks for
-                        // another page.
+                        // druck01 and druck02 advance iPosPageNumber to the page that follows,
+                        // so a further page is asked for when the counter moved past this one.
                         iPositionHasMorePages = iPosPageNumber > 1;
                         break;
 
@@ -72,6 +71,152 @@ namespace Ixlavio.Bole {
             Rectangle bounds = GibBounds(ppea);
             rahmen(ppea.Graphics, bounds.Left, bounds.Top, bounds.Width, bounds.Height);
             druck04_StList(ppea.Graphics, bounds.Left + 10, bounds.Top + 78 + 10, bounds.Width - 20, bounds.Height - 85 - 40, ppea);
+        }
+
+        private void prndoc_BeginPrint(object sender, PrintEventArgs e) {
+            // Each job starts on the first page of its first position; the parts list at its
+            // first row.
+            iPageNumber = 0;
+            StZeile = 0;
+            iPosPageNumber = 1;
+            if (!iPrintStueckliste && regForm.MultiDruck && iPositionenZumDrucken.Count > 0) NaechstePositionLaden();
+        }
+
+        /// <summary>
+        /// Selects the next queued position in the tree, which loads and recalculates it. A
+        /// position without results gets only its frame (page -1).
+        /// </summary>
+        private void NaechstePositionLaden() {
+            ProjTreeView.SelectedNode = ProjTreeView.Nodes["Positions"].Nodes[iPositionenZumDrucken[0]];
+            iPositionenZumDrucken.RemoveAt(0);
+            iPosPageNumber = Berechnet ? 1 : -1;
+        }
+
+        private void OnPrintPage(object sender, PrintPageEventArgs e) {
+            if (iPrintStueckliste) {
+                PrintStueckliste(e);
+                return;
+            }
+            iPositionHasMorePages = false;
+            PrintPositionPage(e);
+            iPageNumber++;
+            if (iPositionHasMorePages && iPosPageNumber <= iEndPage) {
+                e.HasMorePages = true;
+            } else if (regForm.MultiDruck && iPositionenZumDrucken.Count > 0) {
+                NaechstePositionLaden();
+                e.HasMorePages = true;
+            } else {
+                e.HasMorePages = false;
+            }
+        }
+
+        private Rectangle GibBounds(PrintPageEventArgs ppea) {
+            // The page margins come from edge.set through the page setup dialog.
+            return ppea.MarginBounds;
+        }
+
+        /// <summary>
+        /// Page frame: header with program and version, project, position and page number; footer
+        /// with author and, if set, the date.
+        /// </summary>
+        private void rahmen(Graphics g, int x, int y, int b, int h) {
+            Pen p = new Pen(Color.Black, 1);
+            Font f = new Font("Arial", 8);
+            Font fd = new Font("Arial", 10, FontStyle.Bold);
+            int m = DruckMarigin.marg;
+            int ob = DruckMarigin.ObReHoehe;
+            int un = DruckMarigin.UntReHoehe;
+            int li = x + DruckMarigin.ObLiReBre;
+            int re = x + b - DruckMarigin.ObReReBre;
+            g.DrawRectangle(p, x, y, b, h);
+            g.DrawLine(p, x, y + ob, x + b, y + ob);
+            g.DrawLine(p, li, y, li, y + ob);
+            g.DrawLine(p, re, y, re, y + ob);
+            g.DrawLine(p, li, y + DruckMarigin.ObReObHoehe, re, y + DruckMarigin.ObReObHoehe);
+            g.DrawLine(p, x, y + h - un, x + b, y + h - un);
+
+            g.DrawString("Schöck BOLE", fd, Brushes.Black, x + m, y + m);
+            g.DrawString(spl[91] + ": " + versionsText, f, Brushes.Black, x + m, y + m + 20);
+            g.DrawString(proj_dat.ProjName + "   " + proj_dat.ProjNr, fd, Brushes.Black, li + m, y + m);
+            g.DrawString(proj_dat.Bemerk, f, Brushes.Black, li + m, y + m + 20);
+            g.DrawString(aktPos.Name + "   " + regPos.beschreibung, fd, Brushes.Black, li + m, y + DruckMarigin.ObReObHoehe + m);
+            // In a multi-position job the pages are numbered on from the first page number,
+            // otherwise from the page number of the position.
+            int seite = regForm.MultiDruck ? regForm.ErsteSeiteNummer + iPageNumber : Math.Max(regPos.SeitenNR, 1) + Math.Max(iPosPageNumber, 1) - 1;
+            g.DrawString(spl[560], f, Brushes.Black, re + m, y + m);
+            g.DrawString(seite.ToString(), fd, Brushes.Black, re + m, y + m + 20);
+            g.DrawString(proj_dat.Sachbearbeiter, f, Brushes.Black, x + m, y + h - un + m);
+            if (reg.Datumdrucken) g.DrawString(proj_dat.Date, f, Brushes.Black, x + b / 2, y + h - un + m);
+        }
+
+        /// <summary>
+        /// Draws DO scaled to fit into Ziel; drawings (Y upwards) are mirrored like on screen.
+        /// </summary>
+        private void DruckInRechteck(Graphics g, HLControlsLib.HLGrPa.DrawObj DO, RectangleF Ziel, bool Y_nach_Ob) {
+            RectangleF rc = DO.Groesse;
+            if (rc.Width <= 0 || rc.Height <= 0) return;
+            float s = Math.Min(Ziel.Width / rc.Width, Ziel.Height / rc.Height);
+            System.Drawing.Drawing2D.GraphicsState gs = g.Save();
+            if (Y_nach_Ob) {
+                g.TranslateTransform(Ziel.Left, Ziel.Top + rc.Height * s);
+                g.ScaleTransform(s, -s);
+            } else {
+                g.TranslateTransform(Ziel.Left, Ziel.Top);
+                g.ScaleTransform(s, s);
+            }
+            g.TranslateTransform(-rc.Left, -rc.Top);
+            DO.Paint(g, Y_nach_Ob);
+            g.Restore(gs);
+        }
+
+        /// <summary>
+        /// Page 1: input data and results (GrErgPrint). Page 2 follows.
+        /// </summary>
+        private void druck01(Graphics g, int x, int y, int b, int h) {
+            DruckInRechteck(g, GrErgPrint, new RectangleF(x, y, b, h), false);
+            iPosPageNumber = 2;
+        }
+
+        /// <summary>
+        /// Page 2: plan view in the upper two thirds, section below. Page 3 (composite joint)
+        /// follows only with a composite joint check.
+        /// </summary>
+        private void druck02(Graphics g, int x, int y, int b, int h) {
+            HLControlsLib.HLGrPa.DrawObj Drauf = new HLControlsLib.HLGrPa.DrawObj();
+            Drauf.DO.Add(GrDraufsVBN);
+            Drauf.DO.Add(GrDraufsGrafik);
+            Drauf.DO.Add(GrDraufsErgebn);
+            int hD = h * 2 / 3;
+            DruckInRechteck(g, Drauf, new RectangleF(x, y, b, hD - 10), true);
+            DruckInRechteck(g, GrSchnitt, new RectangleF(x, y + hD, b, h - hD), true);
+            if (regPos.mitVBN && aktPos.VBN != null) iPosPageNumber = 3;
+        }
+
+        /// <summary>
+        /// Page 3: the composite joint drawing of the VBN dialog.
+        /// </summary>
+        private void druck03_VBN(Graphics g, int x, int y, int b, int h) {
+            DruckInRechteck(g, f_VerNach.GrVBN, new RectangleF(x, y, b, h), true);
+        }
+
+        /// <summary>
+        /// Parts list, row by row from StZeile at the page width; rows that no longer fit go to
+        /// the next page.
+        /// </summary>
+        private void druck04_StList(Graphics g, int x, int y, int b, int h, PrintPageEventArgs ppea) {
+            RectangleF rc = GrStList.Groesse;
+            float s = b / rc.Width;
+            float oben = StZeile < GrStList.DO.Count ? GrStList.DO[StZeile].Groesse.Top : rc.Top;
+            System.Drawing.Drawing2D.GraphicsState gs = g.Save();
+            g.TranslateTransform(x, y);
+            g.ScaleTransform(s, s);
+            g.TranslateTransform(-rc.Left, -oben);
+            do {
+                if (StZeile < GrStList.DO.Count) GrStList.DO[StZeile].Paint(g, false);
+                StZeile++;
+            } while (StZeile < GrStList.DO.Count && (GrStList.DO[StZeile].Groesse.Bottom - oben) * s <= h);
+            g.Restore(gs);
+            ppea.HasMorePages = StZeile < GrStList.DO.Count;
         }
 
         // draw the graph

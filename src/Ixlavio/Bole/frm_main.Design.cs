@@ -464,6 +464,15 @@ namespace Ixlavio.Bole
 		/// Returns the index of the first row whose Name equals PosName exactly (case-sensitive),
 		/// or -1 if none does.
 		/// </summary>
+		/// <summary>
+		/// Uebergibt die Projektdaten zu einem Ereignis (Speichern, Ausdruck, Berechnung) mit der
+		/// Programmversion an den Blob-Speicher.
+		/// </summary>
+		private void blob(DataSet daten, string ereignis, string version)
+		{
+			BlobSasClient.Hochladen(daten, ereignis, version);
+		}
+
 		private int RowNumber(string PosName)
 		{
 			for (int i=0;i<Pos_Data_Table.Rows.Count;i++)

@@ -14,5 +14,22 @@ namespace Ixlavio.Bole.Properties
                 return defaultInstance;
             }
         }
+
+        /// <summary>
+        /// Folder on the update server that holds VersionBOLE.sbinfo and BOLE_setup.exe.
+        /// </summary>
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("https://downloads.example/Software/BOLE/")]
+        public string UpdateServer
+        {
+            get
+            {
+                return ((string)(this["UpdateServer"]));
+            }
+            set
+            {
+                this["UpdateServer"] = value;
+            }
+        }
     }
 }
