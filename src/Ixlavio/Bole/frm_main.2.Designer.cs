@@ -78,7 +78,7 @@
                 tableLayoutPanel10.Controls.Add(label_ey, 1, 5);
                 tableLayoutPanel10.Controls.Add(label_ey_mm, 3, 5);
                 tableLayoutPanel10.Controls.Add(b_VBN, 3, 1);
-                tableLayoutPanel10.Dock = System.Windows.Forms.DockStyle.Fill;
+                tableLayoutPanel10.Dock = System.Windows.Forms.DockStyle.Top;
                 tableLayoutPanel10.Location = new System.Drawing.Point(3, 18);
                 tableLayoutPanel10.Margin = new System.Windows.Forms.Padding(1);
                 tableLayoutPanel10.Name = "tableLayoutPanel10";
@@ -587,7 +587,7 @@
                 tLP_roXY.Controls.Add(this.nTB_roy, 4, 0);
                 tLP_roXY.Controls.Add(b_ro, 6, 1);
                 tLP_roXY.Controls.Add(this.nTB_rol, 1, 1);
-                tLP_roXY.Dock = System.Windows.Forms.DockStyle.Fill;
+                tLP_roXY.Dock = System.Windows.Forms.DockStyle.Top;
                 tLP_roXY.Location = new System.Drawing.Point(3, 18);
                 tLP_roXY.Name = "tLP_roXY";
                 tLP_roXY.RowCount = 2;

@@ -956,6 +956,7 @@ namespace Ixlavio.Bole
 			nTB_E_y.Double = aktPos.Fund_Y;
 			TabRowResize(nTB_BodPress, aktPos.PlattenArt == tPlatte.BodenPl);
 			TabRowResize(nTB_E_x, aktPos.PlattenArt == tPlatte.EF);
+			TabRowResize(nTB_E_y, aktPos.PlattenArt == tPlatte.EF);
 
 			// Stuetze; beim Wandende mit Loch am Ende steht in by der Abstand Lochoberkante - Wandoberkante
 			bool trHaLo = aktPos.St_form == tSt_Form.WandEnd && aktPos.Oeffn.Count > 0 && aktPos.Oeffn[0].Trhalo;

@@ -70,7 +70,7 @@ namespace Ixlavio.Bole
 			tableLayoutPanel5.Controls.Add(nTB_VEd_dyn, 2, 1);
 			tableLayoutPanel5.Controls.Add(l_E_VEd_dyn, 3, 1);
 			tableLayoutPanel5.Controls.Add(nTB_VEd, 2, 0);
-			tableLayoutPanel5.Dock = DockStyle.Fill;
+			tableLayoutPanel5.Dock = DockStyle.Top;
 			tableLayoutPanel5.Location = new System.Drawing.Point(3, 18);
 			tableLayoutPanel5.Margin = new Padding(1);
 			tableLayoutPanel5.Name = "tableLayoutPanel5";
@@ -242,7 +242,7 @@ namespace Ixlavio.Bole
 			tLP_Beta.Controls.Add(panel7, 3, 0);
 			tLP_Beta.Controls.Add(rB_Bett_genau, 0, 1);
 			tLP_Beta.Controls.Add(b_BetaHilfe, 2, 0);
-			tLP_Beta.Dock = DockStyle.Fill;
+			tLP_Beta.Dock = DockStyle.Top;
 			tLP_Beta.Location = new System.Drawing.Point(3, 18);
 			tLP_Beta.Name = "tLP_Beta";
 			tLP_Beta.RowCount = 4;
@@ -553,7 +553,7 @@ namespace Ixlavio.Bole
 			tableLayoutPanel3.Controls.Add(lab_StKl, 2, 0);
 			tableLayoutPanel3.Controls.Add(CoB_BetKl, 1, 0);
 			tableLayoutPanel3.Controls.Add(lab_BetKl, 0, 0);
-			tableLayoutPanel3.Dock = DockStyle.Fill;
+			tableLayoutPanel3.Dock = DockStyle.Top;
 			tableLayoutPanel3.Location = new System.Drawing.Point(3, 18);
 			tableLayoutPanel3.Name = "tableLayoutPanel3";
 			tableLayoutPanel3.RowCount = 1;
@@ -662,7 +662,7 @@ namespace Ixlavio.Bole
 			tLP_Abmess.Controls.Add(label_h, 1, 3);
 			tLP_Abmess.Controls.Add(lab_h, 0, 3);
 			tLP_Abmess.Controls.Add(panel4, 0, 2);
-			tLP_Abmess.Dock = DockStyle.Fill;
+			tLP_Abmess.Dock = DockStyle.Top;
 			tLP_Abmess.Location = new System.Drawing.Point(3, 18);
 			tLP_Abmess.Margin = new Padding(1);
 			tLP_Abmess.Name = "tLP_Abmess";
