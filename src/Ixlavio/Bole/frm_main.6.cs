@@ -937,17 +937,17 @@ namespace Ixlavio.Bole
 
         private void toolStripMenuItemFlachdecke_Click(object sender, EventArgs e)
         {
-          HilfeDokumentZeigen("Flachdecke.pdf");
+          HilfeDokumentZeigen("Beispiel Flachdecke.pdf");
         }
 
         private void bodenplatteToolStripMenuItem_Click(object sender, EventArgs e)
         {
-          HilfeDokumentZeigen("Bodenplatte.pdf");
+          HilfeDokumentZeigen("Beispiel Bodenplatte.pdf");
         }
 
         private void verbundnachweisToolStripMenuItem_Click(object sender, EventArgs e)
         {
-          HilfeDokumentZeigen("Verbundnachweis.pdf");
+          HilfeDokumentZeigen("Beispiel Verbundnachweis.pdf");
         }
 
         /// <summary>
@@ -1117,7 +1117,7 @@ namespace Ixlavio.Bole
 
         private void chB_16_MouseEnter(object sender, EventArgs e)
         {
-          sBP_Hilfe.Text = spl[368];
+          sBP_Hilfe.Text = spl[532];
         }
 
         private void nTB_E_x_Validated(object sender, EventArgs e)

@@ -143,7 +143,7 @@ namespace Ixlavio.Bole {
             // In a multi-position job the pages are numbered on from the first page number,
             // otherwise from the page number of the position.
             int seite = regForm.MultiDruck ? regForm.ErsteSeiteNummer + iPageNumber : Math.Max(regPos.SeitenNR, 1) + Math.Max(iPosPageNumber, 1) - 1;
-            g.DrawString(spl[560], f, Brushes.Black, re + m, y + m);
+            g.DrawString(spl[560], new Font("Arial", 6), Brushes.Black, re + m, y + m);
             g.DrawString(seite.ToString(), fd, Brushes.Black, re + m, y + m + 20);
             g.DrawString(proj_dat.Sachbearbeiter, f, Brushes.Black, x + m, y + h - un + m);
             if (reg.Datumdrucken) g.DrawString(proj_dat.Date, f, Brushes.Black, x + b / 2, y + h - un + m);
@@ -750,7 +750,7 @@ namespace Ixlavio.Bole {
                     Ergeb[1] = ursachestring;
                     break;
             }
-            tB_ErgKlein.Lines = Ergeb;
+            tB_ErgKlein.Text = string.Join(Environment.NewLine, Ergeb);
         }
 
         private void Abfragewastun_DIN_Konv() {
@@ -804,7 +804,7 @@ namespace Ixlavio.Bole {
                     break;
             }
             // The conventional result has no rail list, so the small result box is emptied.
-            tB_ErgKlein.Lines = null;
+            tB_ErgKlein.Text = "";
         }
 
         private void Abfragewastun_EC2() {
@@ -873,7 +873,7 @@ namespace Ixlavio.Bole {
                     Ergeb[1] = string.Format("v,Ed,0 = {0} kN/m > v,Rd,max = {1} kN/m", dNachEC2.v_Ed_0.ToString("F1"), dNachEC2.v_Rd_max.ToString("F1"));
                     break;
            }
-            tB_ErgKlein.Lines = Ergeb;
+            tB_ErgKlein.Text = string.Join(Environment.NewLine, Ergeb);
         }
 
 

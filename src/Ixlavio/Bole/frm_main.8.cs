@@ -80,7 +80,7 @@ namespace Ixlavio.Bole
                     array[1] = "v,Ed,0 = " + dn_ec2at.v_Ed_0.ToString("F1") + " kN/m > v,Rd,max = " + dn_ec2at.v_Rd_max.ToString("F1") + " kN/m";
                     break;
             }
-            tB_ErgKlein.Lines = array;
+            tB_ErgKlein.Text = string.Join(Environment.NewLine, array);
         }
 
         /// <summary>
@@ -215,7 +215,7 @@ namespace Ixlavio.Bole
                     array[1] = "V,Ed,crit = " + dn_en.V_Ed_crit.Wert.ToString("F1") + " kN > V,Rd,max = " + dn_en.V_Rd_max_crit.Wert.ToString("F1") + " kN";
                     break;
             }
-            tB_ErgKlein.Lines = array;
+            tB_ErgKlein.Text = string.Join(Environment.NewLine, array);
         }
 
         /// <summary>
@@ -285,7 +285,7 @@ namespace Ixlavio.Bole
                         break;
                     }
             }
-            tB_ErgKlein.Lines = array;
+            tB_ErgKlein.Text = string.Join(Environment.NewLine, array);
         }
 
         /// <summary>
@@ -357,7 +357,7 @@ namespace Ixlavio.Bole
                         break;
                     }
             }
-            tB_ErgKlein.Lines = array;
+            tB_ErgKlein.Text = string.Join(Environment.NewLine, array);
         }
 
         /// <summary>
@@ -421,7 +421,7 @@ namespace Ixlavio.Bole
                         break;
                     }
             }
-            tB_ErgKlein.Lines = array;
+            tB_ErgKlein.Text = string.Join(Environment.NewLine, array);
         }
 
         #endregion SchreibeErg
