@@ -1,0 +1,93 @@
+using System.Data;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Ixlavio.Bole;
+using Ixlavio.Bole.Nachweis;
+using NUnit.Framework;
+
+namespace Bole.Tests
+{
+	/// <summary>
+	/// The main window as Main starts it (needs a display: xvfb-run). The update check goes to a
+	/// local port where nothing listens.
+	/// </summary>
+	[TestFixture, Apartment(ApartmentState.STA)]
+	public class MainFormTests
+	{
+		frm_main f;
+
+		T Feld<T>(string name) { return (T)typeof(frm_main).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f); }
+
+		[SetUp]
+		public void Starten()
+		{
+			Ixlavio.Bole.Properties.Settings.Default.UpdateServer = "http://127.0.0.1:9/";
+			frm_main.reg.StartFensterZeigen = false;
+			f = new frm_main();
+			f.Show();
+			Application.DoEvents();
+		}
+
+		[TearDown]
+		public void Schliessen()
+		{
+			f.Dispose();   // without the save prompt of Close
+		}
+
+		[Test]
+		public void Fenster_startet_mit_Position_und_Draufsicht()
+		{
+			TreeNode pos = f.ProjTreeView.Nodes["Positions"].Nodes[0];
+			Assert.AreSame(pos, f.ProjTreeView.SelectedNode);
+			Assert.AreEqual(pos.Name, f.aktPos.Name);
+			Assert.Greater(f.grStuet.DE.Count, 0);          // column outline
+			Assert.AreEqual(2, f.grAchs.DE.Count);           // both axes
+			Assert.IsNotNull(Feld<HLControlsLib.HLGrPa.Bemassung>("gr_xMass"));
+			Assert.Greater(f.GrSchnitt.DO.Count, 0);         // section
+			Assert.IsTrue(f.regForm.PosUebernommen);
+		}
+
+		[Test]
+		public void FormularAktualisieren_schreibt_aktPos_in_die_Eingabe()
+		{
+			f.aktPos.h = 400;
+			f.aktPos.St_form = tSt_Form.Rund;
+			f.FormularAktualisieren(null);
+			Assert.AreEqual(400, Feld<AMS.TextBox.NumericTextBox>("nTB_h").Double);
+			Assert.IsTrue(Feld<ToolStripButton>("b_St_Rund").Checked);
+			Assert.IsFalse(Feld<ToolStripButton>("b_St_Rechteck").Checked);
+			Assert.IsFalse(Feld<AMS.TextBox.NumericTextBox>("nTB_St_by").Visible);   // a round column has no by
+			Assert.IsFalse(f.regForm.PosUebernommen);    // an edit is not yet taken over
+			Assert.IsFalse(f.Berechnet);
+		}
+
+		[Test]
+		public void Freier_Rand_wird_gezeichnet_und_vermasst()
+		{
+			f.aktPos.Ra1_StAb = 200;   // lower edge 200 below the column face
+			f.aktPos.Ra1_Wi = 0;
+			f.FormularAktualisieren(null);
+			Assert.AreEqual(1, f.grRand.DE.Count);
+			var rand = (HLControlsLib.HLGrPa.Linie)f.grRand.DE[0];
+			Assert.AreEqual(-(f.aktPos.St_b / 2 + 200), rand.AnfPkt.Y, 1e-6);
+			Assert.AreEqual(rand.AnfPkt.Y, rand.EndPkt.Y, 1e-6);   // parallel to x at 0 degrees
+			Assert.IsTrue(Feld<ToolStripButton>("b_RandU").Checked);
+		}
+
+		[Test]
+		public void Auswahl_im_Baum_laedt_die_Position()
+		{
+			DataTable pos = Feld<DataTable>("Pos_Data_Table");
+			DataRow row = pos.NewRow();
+			row["Name"] = "P 2";
+			row["h"] = 450.0;
+			pos.Rows.Add(row);
+			typeof(frm_main).GetMethod("setProjTree", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, null);
+			f.ProjTreeView.SelectedNode = f.ProjTreeView.Nodes["Positions"].Nodes["P 2"];
+			Assert.AreEqual("P 2", f.aktPos.Name);
+			Assert.AreEqual(450, Feld<AMS.TextBox.NumericTextBox>("nTB_h").Double);
+			Assert.IsTrue(f.regForm.PosUebernommen);    // loading is no edit
+		}
+	}
+}
