@@ -104,7 +104,7 @@ namespace Ixlavio.Bole
 			this.nUD_dsx.Location = new System.Drawing.Point(194, 12);
 			this.nUD_dsx.Size = new System.Drawing.Size(50, 20);
 			this.l_Asx.Location = new System.Drawing.Point(256, 14);
-			this.l_Asx.Size = new System.Drawing.Size(190, 18);
+			this.l_Asx.Size = new System.Drawing.Size(250, 18);
 			// 
 			// Zeile y
 			// 
@@ -124,16 +124,16 @@ namespace Ixlavio.Bole
 			this.nUD_dsy.Location = new System.Drawing.Point(194, 40);
 			this.nUD_dsy.Size = new System.Drawing.Size(50, 20);
 			this.l_Asy.Location = new System.Drawing.Point(256, 42);
-			this.l_Asy.Size = new System.Drawing.Size(190, 18);
+			this.l_Asy.Size = new System.Drawing.Size(250, 18);
 			// 
 			// Ergebnis und Grenzen
 			// 
 			this.l_rol.Location = new System.Drawing.Point(12, 70);
-			this.l_rol.Size = new System.Drawing.Size(434, 18);
+			this.l_rol.Size = new System.Drawing.Size(494, 18);
 			this.l_Grenzen.Location = new System.Drawing.Point(12, 92);
-			this.l_Grenzen.Size = new System.Drawing.Size(434, 18);
+			this.l_Grenzen.Size = new System.Drawing.Size(494, 18);
 			this.b_ohneSB.Location = new System.Drawing.Point(12, 118);
-			this.b_ohneSB.Size = new System.Drawing.Size(434, 23);
+			this.b_ohneSB.Size = new System.Drawing.Size(494, 23);
 			this.b_ohneSB.Click += new System.EventHandler(this.b_ohneSB_Click);
 			this.nUD_rox.ValueChanged += new System.EventHandler(this.Werte_ValueChanged);
 			this.nUD_roy.ValueChanged += new System.EventHandler(this.Werte_ValueChanged);
@@ -142,12 +142,12 @@ namespace Ixlavio.Bole
 			// 
 			// b_OK, b_Abbr
 			// 
-			this.b_OK.Location = new System.Drawing.Point(290, 152);
+			this.b_OK.Location = new System.Drawing.Point(350, 152);
 			this.b_OK.Size = new System.Drawing.Size(75, 23);
 			this.b_OK.Text = "OK";
 			this.b_OK.Click += new System.EventHandler(this.b_OK_Click);
 			this.b_Abbr.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-			this.b_Abbr.Location = new System.Drawing.Point(371, 152);
+			this.b_Abbr.Location = new System.Drawing.Point(431, 152);
 			this.b_Abbr.Size = new System.Drawing.Size(75, 23);
 			this.b_Abbr.Text = "Abbrechen";
 			// 
@@ -155,7 +155,7 @@ namespace Ixlavio.Bole
 			// 
 			this.AcceptButton = this.b_OK;
 			this.CancelButton = this.b_Abbr;
-			this.ClientSize = new System.Drawing.Size(458, 187);
+			this.ClientSize = new System.Drawing.Size(518, 187);
 			this.Controls.AddRange(new System.Windows.Forms.Control[] {
 				this.l_rox, this.nUD_rox, this.l_dsx, this.nUD_dsx, this.l_Asx,
 				this.l_roy, this.nUD_roy, this.l_dsy, this.nUD_dsy, this.l_Asy,

@@ -192,10 +192,14 @@ namespace Ixlavio.Bole
 			beimFuellen = false;
 		}
 
+		/// <summary>
+		/// Die gewählte Öffnung ist reg.OffnSelIndex; die Liste zeigt nur diese Auswahl.
+		/// </summary>
 		private Oeffnung GewOeffn()
 		{
-			if (lV_Oeffn.SelectedIndices.Count == 0) return null;
-			return f_main.aktPos.Oeffn[lV_Oeffn.SelectedIndices[0]];
+			int i = frm_main.reg.OffnSelIndex;
+			if (i < 0 || i >= f_main.aktPos.Oeffn.Count) return null;
+			return f_main.aktPos.Oeffn[i];
 		}
 
 		/// <summary>
@@ -210,19 +214,20 @@ namespace Ixlavio.Bole
 		private void lV_Oeffn_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			if (beimFuellen) return;
+			beimFuellen = true;
 			frm_main.reg.OffnSelIndex = lV_Oeffn.SelectedIndices.Count > 0 ? lV_Oeffn.SelectedIndices[0] : -1;
+			beimFuellen = false;
 			FelderFuellen();
 			f_main.Invalidate(true);
 		}
 
 		private void reg_OnOffnSelIndexChange(int Index)
 		{
-			int akt = lV_Oeffn.SelectedIndices.Count > 0 ? lV_Oeffn.SelectedIndices[0] : -1;
-			if (this.Visible && !beimFuellen && Index != akt && Index < lV_Oeffn.Items.Count)
+			if (!beimFuellen && this.Visible)
 			{
 				beimFuellen = true;
 				lV_Oeffn.SelectedItems.Clear();
-				if (Index >= 0) lV_Oeffn.Items[Index].Selected = true;
+				if (Index >= 0 && Index < lV_Oeffn.Items.Count) lV_Oeffn.Items[Index].Selected = true;
 				beimFuellen = false;
 				FelderFuellen();
 			}
@@ -259,8 +264,8 @@ namespace Ixlavio.Bole
 
 		private void b_Loesch_Click(object sender, EventArgs e)
 		{
-			int i = lV_Oeffn.SelectedIndices.Count > 0 ? lV_Oeffn.SelectedIndices[0] : -1;
-			if (i < 0) return;
+			int i = frm_main.reg.OffnSelIndex;
+			if (GewOeffn() == null) return;
 			// Die Auswahl zuerst aufheben: das Neuzeichnen in OeffnLöschen liest reg.OffnSelIndex.
 			frm_main.reg.OffnSelIndex = -1;
 			f_main.OeffnLöschen(i);

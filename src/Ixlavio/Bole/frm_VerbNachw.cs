@@ -108,6 +108,7 @@ namespace Ixlavio.Bole
 		private void frm_VerbNachw_Load(object sender, EventArgs e)
 		{
 			tB_Erg.Text = string.Join("\r\n", ErgebnisTabelle().ToArray());
+			tB_Erg.Select(0, 0);
 			GrafPa.Invalidate();
 		}
 
@@ -300,31 +301,31 @@ namespace Ixlavio.Bole
 
 			// Achsen mit Teilung
 			HLGrPa.DrawObj achsen = new HLGrPa.DrawObj();
-			achsen.AddElem(new HLGrPa.Linie(new PunktD(0, 0), new PunktD(1040, 0)));
-			achsen.AddElem(new HLGrPa.Linie(new PunktD(0, 0), new PunktD(0, 640)));
+			achsen.AddElem(new HLGrPa.Linie(new PunktD(0, 0), new PunktD(1040, 0)), false);
+			achsen.AddElem(new HLGrPa.Linie(new PunktD(0, 0), new PunktD(0, 640)), false);
 			double sx = Teilung(xmax);
 			for (double x = 0; x <= xmax * 1.0001; x += sx)
 			{
-				achsen.AddElem(new HLGrPa.Linie(new PunktD(x * fx, 0), new PunktD(x * fx, -10)));
-				GrVBN.AddElem(GibText(x.ToString("F0"), x * fx, -14, HorizontalAlignment.Center));
+				achsen.AddElem(new HLGrPa.Linie(new PunktD(x * fx, 0), new PunktD(x * fx, -10)), false);
+				GrVBN.AddElem(GibText(x.ToString("F0"), x * fx, -36, HorizontalAlignment.Center));
 			}
 			double sy = Teilung(vmax);
 			for (double y = 0; y <= vmax * 1.0001; y += sy)
 			{
-				achsen.AddElem(new HLGrPa.Linie(new PunktD(0, y * fy), new PunktD(-10, y * fy)));
-				GrVBN.AddElem(GibText(y.ToString("0.###"), -14, y * fy + 9, HorizontalAlignment.Right));
+				achsen.AddElem(new HLGrPa.Linie(new PunktD(0, y * fy), new PunktD(-10, y * fy)), false);
+				GrVBN.AddElem(GibText(y.ToString("0.###"), -14, y * fy - 11, HorizontalAlignment.Right));
 			}
 			achsen.pen = new Pen(Color.Black, 1f);
 			GrVBN.AddElem(achsen);
-			GrVBN.AddElem(GibText("l [mm]", 1040, -14, HorizontalAlignment.Right));
-			GrVBN.AddElem(GibText("v [N/mm²]", 10, 665, HorizontalAlignment.Left));
+			GrVBN.AddElem(GibText("l [mm]", 1050, -36, HorizontalAlignment.Left));
+			GrVBN.AddElem(GibText("v [N/mm²]", 10, 650, HorizontalAlignment.Left));
 
 			// Legende
 			string[] leg = { "v,Rd,c", "+ BOLE", "+ MGT", "+ SGT" };
 			for (int k = 0; k < leg.Length; k++)
 			{
 				GrVBN.AddElem(Flaeche(1060, 600 - k * 30, 1080, 615 - k * 30, farben[k]));
-				GrVBN.AddElem(GibText(leg[k], 1090, 620 - k * 30, HorizontalAlignment.Left));
+				GrVBN.AddElem(GibText(leg[k], 1090, 598 - k * 30, HorizontalAlignment.Left));
 			}
 			HLGrPa.DrawObj legEd = new HLGrPa.DrawObj();
 			legEd.AddElem(new HLGrPa.Linie(new PunktD(1060, 487), new PunktD(1080, 487)));
@@ -333,12 +334,12 @@ namespace Ixlavio.Bole
 			legMax.AddElem(new HLGrPa.Linie(new PunktD(1060, 457), new PunktD(1080, 457)));
 			legMax.pen = pmax;
 			GrVBN.AddElem(legEd, legMax);
-			GrVBN.AddElem(GibText("v,Ed", 1090, 496, HorizontalAlignment.Left));
-			GrVBN.AddElem(GibText("v,Rd,max", 1090, 466, HorizontalAlignment.Left));
+			GrVBN.AddElem(GibText("v,Ed", 1090, 477, HorizontalAlignment.Left));
+			GrVBN.AddElem(GibText("v,Rd,max", 1090, 447, HorizontalAlignment.Left));
 
 			// Ergebniszeilen unter dem Diagramm
 			for (int k = 0; k < Ergebnisse.Count; k++)
-				GrVBN.AddElem(GibText(Ergebnisse[k], 0, -60 - k * 30, HorizontalAlignment.Left));
+				GrVBN.AddElem(GibText(Ergebnisse[k], 0, -90 - k * 30, HorizontalAlignment.Left));
 
 			tB_Erg.Text = string.Join("\r\n", ErgebnisTabelle().ToArray());
 			GrafPa.Invalidate();
