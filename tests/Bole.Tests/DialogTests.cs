@@ -45,7 +45,7 @@ namespace Bole.Tests
 		{
 			var d = Feld<frm_dxf>(f, "f_dxf");
 			bool vorher = f.regDXF.ZeigDrOeffn;
-			Rufe(d, "frm_dxf_Load", d, EventArgs.Empty);
+			Rufe(d, "Fuellen");
 			Feld<CheckBox>(d, "chB_DrOeffn").Checked = !vorher;
 			Feld<NumericUpDown>(d, "nUD_FontSize").Value = 25;
 			Rufe(d, "b_OK_Click", d, EventArgs.Empty);

@@ -167,12 +167,13 @@ namespace Ixlavio.Bole
 			this.ShowInTaskbar = false;
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
 			this.Text = "ρ";
-			this.Load += new System.EventHandler(this.frm_Bewehrungsgrad_Load);
+			this.VisibleChanged += new System.EventHandler(this.frm_Bewehrungsgrad_VisibleChanged);
 			this.ResumeLayout(false);
 		}
 
-		private void frm_Bewehrungsgrad_Load(object sender, EventArgs e)
+		private void frm_Bewehrungsgrad_VisibleChanged(object sender, EventArgs e)
 		{
+			if (!Visible) return;
 			b_Abbr.Text = frm_main.spl[108];
 			b_ohneSB.Text = frm_main.spl[600];
 			FormAktual();

@@ -129,7 +129,7 @@ namespace Ixlavio.Bole
 			this.Name = "frm_Oeffn";
 			this.ShowInTaskbar = false;
 			this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
-			this.Load += new System.EventHandler(this.frm_Oeffn_Load);
+			this.VisibleChanged += new System.EventHandler(this.frm_Oeffn_VisibleChanged);
 			this.ResumeLayout(false);
 		}
 
@@ -141,9 +141,9 @@ namespace Ixlavio.Bole
 			b_Loesch.Text = frm_main.spl[603];
 		}
 
-		private void frm_Oeffn_Load(object sender, EventArgs e)
+		private void frm_Oeffn_VisibleChanged(object sender, EventArgs e)
 		{
-			ListeFuellen();
+			if (Visible) ListeFuellen();
 		}
 
 		/// <summary>

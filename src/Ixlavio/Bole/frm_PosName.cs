@@ -77,7 +77,7 @@ namespace Ixlavio.Bole
 			this.Name = "frm_PosName";
 			this.ShowInTaskbar = false;
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-			this.Load += new System.EventHandler(this.frm_PosName_Load);
+			this.VisibleChanged += new System.EventHandler(this.frm_PosName_VisibleChanged);
 			this.ResumeLayout(false);
 			this.PerformLayout();
 		}
@@ -85,8 +85,9 @@ namespace Ixlavio.Bole
 		/// <summary>
 		/// Jedes Öffnen beginnt als Abbruch mit einem freien Namensvorschlag.
 		/// </summary>
-		private void frm_PosName_Load(object sender, EventArgs e)
+		private void frm_PosName_VisibleChanged(object sender, EventArgs e)
 		{
+			if (!Visible) return;
 			NameResult = "";
 			b_Abbr.Text = frm_main.spl[108];
 			tB_Name.Text = f_main.Namen_vorschlag();

@@ -94,7 +94,7 @@ namespace Ixlavio.Bole
 			this.Name = "frm_VerbNachw";
 			this.ShowInTaskbar = false;
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-			this.Load += new System.EventHandler(this.frm_VerbNachw_Load);
+			this.VisibleChanged += new System.EventHandler(this.frm_VerbNachw_VisibleChanged);
 			this.ResumeLayout(false);
 			this.PerformLayout();
 		}
@@ -105,8 +105,9 @@ namespace Ixlavio.Bole
 			if (Bereiche.Count > 0) ZeichneVBN();
 		}
 
-		private void frm_VerbNachw_Load(object sender, EventArgs e)
+		private void frm_VerbNachw_VisibleChanged(object sender, EventArgs e)
 		{
+			if (!Visible) return;
 			tB_Erg.Text = string.Join("\r\n", ErgebnisTabelle().ToArray());
 			tB_Erg.Select(0, 0);
 			GrafPa.Invalidate();

@@ -138,7 +138,7 @@ namespace Ixlavio.Bole
 			this.ShowInTaskbar = false;
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
 			this.Text = "DXF";
-			this.Load += new System.EventHandler(this.frm_dxf_Load);
+			this.VisibleChanged += new System.EventHandler(this.frm_dxf_VisibleChanged);
 			this.ResumeLayout(false);
 		}
 
@@ -163,10 +163,15 @@ namespace Ixlavio.Bole
 			b_Abbr.Text = spl[108];
 		}
 
+		private void frm_dxf_VisibleChanged(object sender, EventArgs e)
+		{
+			if (Visible) Fuellen();
+		}
+
 		/// <summary>
 		/// Füllt die Felder bei jedem Öffnen aus regDXF.
 		/// </summary>
-		private void frm_dxf_Load(object sender, EventArgs e)
+		private void Fuellen()
 		{
 			SpracheAkt();
 			frm_main.RegDXF r = f_main.regDXF;
