@@ -135,7 +135,7 @@ namespace Ixlavio.Bole
 
 		public void SpracheAkt()
 		{
-			this.Text = frm_main.spl[242];
+			this.Text = frm_main.spl[182];
 			b_NeuRund.Text = frm_main.spl[601];
 			b_NeuReck.Text = frm_main.spl[602];
 			b_Loesch.Text = frm_main.spl[603];
