@@ -461,10 +461,6 @@ namespace Ixlavio.Bole
 		}
 
 		/// <summary>
-		/// Returns the index of the first row whose Name equals PosName exactly (case-sensitive),
-		/// or -1 if none does.
-		/// </summary>
-		/// <summary>
 		/// Uebergibt die Projektdaten zu einem Ereignis (Speichern, Ausdruck, Berechnung) mit der
 		/// Programmversion an den Blob-Speicher.
 		/// </summary>
@@ -473,6 +469,10 @@ namespace Ixlavio.Bole
 			BlobSasClient.Hochladen(daten, ereignis, version);
 		}
 
+		/// <summary>
+		/// Returns the index of the first row whose Name equals PosName exactly (case-sensitive),
+		/// or -1 if none does.
+		/// </summary>
 		private int RowNumber(string PosName)
 		{
 			for (int i=0;i<Pos_Data_Table.Rows.Count;i++)
