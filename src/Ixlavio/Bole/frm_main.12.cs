@@ -7,9 +7,6 @@ using System.IO;
 using System.Windows.Forms;
 using HLControlsLib;
 using FendeTix;
-using Ixlavio.Datenbank;
-using Ixlavio.Global.BlobServices;
-using IxlavioGlobal;
 
 namespace Ixlavio.Bole
 {
@@ -410,7 +407,7 @@ namespace Ixlavio.Bole
         private void checkUpdates()
         {
             string strDateiname = "VersionBOLE.sbinfo";
-            string UrlInfoDatei = "https://downloads.example/Software/BOLE/" + strDateiname;
+            string UrlInfoDatei = Properties.Settings.Default.UpdateServer + strDateiname;
             sBP_Versionaktual.Text = spl[556];
 
             string LokDateiinfo = Path.Combine(Path.GetTempPath(), strDateiname);
@@ -494,7 +491,7 @@ namespace Ixlavio.Bole
         {
             get
             {
-                return "https://downloads.example/Software/BOLE/BOLE_setup.exe";
+                return Properties.Settings.Default.UpdateServer + "BOLE_setup.exe";
             }
         }
 

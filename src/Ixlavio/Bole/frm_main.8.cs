@@ -1,27 +1,13 @@
-using Ixlavio.Bole.GlobalUtils;
-using Ixlavio.Bole.Gr;
-using Ixlavio.Bole.Langu;
-using Ixlavio.Bole.Misc;
 using Ixlavio.Bole.Nachweis;
 using Ixlavio.Bole.Properties;
 
 using HLControlsLib;
-using HLControlsLib.Controls;
-using HLControlsLib.GDI;
-using HLControlsLib.HLGrPa;
-using HLControlsLib.Nachweis;
+using static HLControlsLib.HLGrPa;
 
-using ICSharpCode.SharpZipLib.Zip;
 using Microsoft.VisualBasic.CompilerServices;
 
-using netDxf;
-using netDxf.Entities;
-using netDxf.Tables;
 
-using Newtonsoft.Json;
 
-using Ixlavio.BlobSASHandling;
-using Ixlavio.UiCustomizationContainer;
 
 using System;
 using System.Drawing.Drawing2D;
@@ -94,7 +80,7 @@ namespace Ixlavio.Bole
                     array[1] = "v,Ed,0 = " + dn_ec2at.v_Ed_0.ToString("F1") + " kN/m > v,Rd,max = " + dn_ec2at.v_Rd_max.ToString("F1") + " kN/m";
                     break;
             }
-            tB_ErgKlein.Lines = array;
+            tB_ErgKlein.Text = string.Join(Environment.NewLine, array);
         }
 
         /// <summary>
@@ -229,7 +215,7 @@ namespace Ixlavio.Bole
                     array[1] = "V,Ed,crit = " + dn_en.V_Ed_crit.Wert.ToString("F1") + " kN > V,Rd,max = " + dn_en.V_Rd_max_crit.Wert.ToString("F1") + " kN";
                     break;
             }
-            tB_ErgKlein.Lines = array;
+            tB_ErgKlein.Text = string.Join(Environment.NewLine, array);
         }
 
         /// <summary>
@@ -299,7 +285,7 @@ namespace Ixlavio.Bole
                         break;
                     }
             }
-            tB_ErgKlein.Lines = array;
+            tB_ErgKlein.Text = string.Join(Environment.NewLine, array);
         }
 
         /// <summary>
@@ -371,7 +357,7 @@ namespace Ixlavio.Bole
                         break;
                     }
             }
-            tB_ErgKlein.Lines = array;
+            tB_ErgKlein.Text = string.Join(Environment.NewLine, array);
         }
 
         /// <summary>
@@ -435,7 +421,7 @@ namespace Ixlavio.Bole
                         break;
                     }
             }
-            tB_ErgKlein.Lines = array;
+            tB_ErgKlein.Text = string.Join(Environment.NewLine, array);
         }
 
         #endregion SchreibeErg

@@ -461,6 +461,15 @@ namespace Ixlavio.Bole
 		}
 
 		/// <summary>
+		/// Uebergibt die Projektdaten zu einem Ereignis (Speichern, Ausdruck, Berechnung) mit der
+		/// Programmversion an den Blob-Speicher.
+		/// </summary>
+		private void blob(DataSet daten, string ereignis, string version)
+		{
+			BlobSasClient.Hochladen(daten, ereignis, version);
+		}
+
+		/// <summary>
 		/// Returns the index of the first row whose Name equals PosName exactly (case-sensitive),
 		/// or -1 if none does.
 		/// </summary>
