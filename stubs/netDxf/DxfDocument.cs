@@ -1,6 +1,6 @@
 // Stand-in for the netDxf library (not served): DxfDocument as frm_main.DXF_Exp uses it. Save writes an
 // ASCII DXF of version R12 (AC1009, code page 1252): VPORT *ACTIVE, layer "0" plus the added layers (a repeated name
-// counts once), the blocks and the entities; every entity lies on layer "0".
+// counts once), the blocks and the entities, each on its layer ("0" when none is set).
 using System;
 using System.Collections.Generic;
 using System.Globalization;

@@ -1,17 +1,20 @@
 // Stand-in for the netDxf library (not served): the entities frm_main.AddDXFElem and HLGrPa create,
-// each able to write itself as an R12 DXF entity on layer "0".
+// each able to write itself as an R12 DXF entity on its layer ("0" when none is set).
 using System.Collections.Generic;
 using System.IO;
 using netDxf.Blocks;
+using netDxf.Tables;
 using static netDxf.DxfDocument;
 
 namespace netDxf.Entities
 {
     public abstract class EntityObject
     {
+        public Layer Layer { get; set; }
+
         internal abstract void Schreiben(TextWriter w);
 
-        internal static void Kopf(TextWriter w, string typ) { Paar(w, 0, typ); Paar(w, 8, "0"); }
+        internal void Kopf(TextWriter w, string typ) { Paar(w, 0, typ); Paar(w, 8, Layer?.Name ?? "0"); }
         internal static void Punkt(TextWriter w, int code, double x, double y)
         {
             Paar(w, code, x); Paar(w, code + 10, y); Paar(w, code + 20, 0.0);

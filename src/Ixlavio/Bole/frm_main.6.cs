@@ -329,11 +329,11 @@ namespace Ixlavio.Bole
                   {
                     HLGrPa.Rechteck reckt = DrO.DE[dei] as HLGrPa.Rechteck;
                     List<Vector2> vts = new List<Vector2> { new Vector2(reckt.rect.Left + OffsetX, reckt.rect.Top + OffsetY),
-                                                                          new Vector2(reckt.rect.Right + OffsetX, reckt.rect.Bottom + OffsetY),
                                                                           new Vector2(reckt.rect.Right + OffsetX, reckt.rect.Top + OffsetY),
+                                                                          new Vector2(reckt.rect.Right + OffsetX, reckt.rect.Bottom + OffsetY),
                                                                           new Vector2(reckt.rect.Left + OffsetX, reckt.rect.Bottom + OffsetY)};
 
-                    Polyline2D reckl = new Polyline2D(vts, false);
+                    Polyline2D reckl = new Polyline2D(vts, true);
                     dxfe.Entities.Add(reckl);
 
                   }
@@ -506,10 +506,12 @@ namespace Ixlavio.Bole
           }
           for (int i = 0; i < DXF_Objekte.Length; i++)
           {
-            // Adds one layer per object, using its layer name.
-            vDXF.Layers.Add(new Layer(DXF_Objekte[i].LayerName));
-
+            // Adds one layer per object, using its layer name; the entities added for the object go on it.
+            Layer lay = new Layer(DXF_Objekte[i].LayerName);
+            vDXF.Layers.Add(lay);
+            int anz = vDXF.Entities.Count;
             AddDXFElem(vDXF, DXF_Objekte[i].DrOb, DXF_Objekte[i].OffsetX, DXF_Objekte[i].OffsetY, regDXF);
+            foreach (EntityObject eo in vDXF.Entities.Skip(anz)) eo.Layer = lay;
             RectangleF xr = DXF_Objekte[i].DrOb.Groesse;
             xr.X += DXF_Objekte[i].OffsetX; xr.Y += DXF_Objekte[i].OffsetY;
             // Running union of all object extents, each shifted by its offset.
