@@ -55,7 +55,7 @@ namespace Bole.Tests
 		{
 			Rufe(f, "b_DXF_Click", null, EventArgs.Empty);
 			var e = new List<Dictionary<int, string>>();
-			string[] z = File.ReadAllLines(HL_Strings.GibPfadmitDateinamen(dir, f.aktPos.Name + ".dxf"));
+			string[] z = File.ReadAllLines(HL_Strings.GibPfadmitDateinamen(dir, f.aktPos.Name + ".dxf"), System.Text.Encoding.GetEncoding(1252));
 			for (int i = 0; i + 1 < z.Length; i += 2)
 			{
 				if (z[i].Trim() == "0") e.Add(new Dictionary<int, string>());
@@ -77,7 +77,7 @@ namespace Bole.Tests
 			var ins = e.Where(r => r[0] == "INSERT").ToList();
 			CollectionAssert.AreEquivalent(e.Where(r => r[0] == "BLOCK").Select(r => r[2]), ins.Select(r => r[2]));
 			Assert.IsTrue(ins.Any(r => r[8] == Dr) && ins.Any(r => r[8] == Sc));
-			Assert.IsTrue(e.Any(r => r[0] == "TEXT" && r[1] == f.aktPos.Name && r[8] == Dr));
+			CollectionAssert.AreEqual(new[] { Dr, Sc }, e.Where(r => r[0] == "TEXT" && r[1] == f.aktPos.Ergebniss[0]).Select(r => r[8]));
 			foreach (HLGrPa.Linie l in f.grStuet.DE) Assert.IsTrue(HatLinie(e, l.AnfPkt), "column");
 			Assert.AreEqual(f.aktPos.LeistenAlle.Count, f.grLeist.DO.Count);
 			foreach (HLGrPa.DrawObj leiste in f.grLeist.DO)

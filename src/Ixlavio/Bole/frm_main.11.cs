@@ -98,7 +98,7 @@ namespace Ixlavio.Bole {
 				HL_DXFObj hlDxftextLeistungMax = new HL_DXFObj( textMaxDrauf, regPos.dxf_x, regPos.dxf_y + objUmfa.Top - 10, DXF_LAYER_Dr );
 				float SchnittAbstand = objUmfa.Width;
 				HL_DXFObj hlDxfSCHN = new HL_DXFObj( GrSchnitt, SchnittAbstand + regPos.dxf_x, regPos.dxf_y, DXF_LAYER_Sc );
-				HL_DXFObj hlDxftextLeistungMaxS = new HL_DXFObj( textMaxSchni, SchnittAbstand + regPos.dxf_x + 10, regPos.dxf_y - 10, DXF_LAYER_Dr );
+				HL_DXFObj hlDxftextLeistungMaxS = new HL_DXFObj( textMaxSchni, SchnittAbstand + regPos.dxf_x + 10, regPos.dxf_y - 10, DXF_LAYER_Sc );
 				List<HL_DXFObj> liExp = new List<HL_DXFObj>();
 				if( regDXF.ZeigDRAUF ) {
 					liExp.Add( hlDxfDRAUF );
