@@ -18,7 +18,7 @@ namespace Ixlavio.Bole.Properties
         /// <summary>
         /// Folder on the update server that holds VersionBOLE.sbinfo and BOLE_setup.exe.
         /// </summary>
-        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("https://downloads.example/Software/BOLE/")]
         public string UpdateServer
         {
