@@ -937,17 +937,17 @@ namespace Ixlavio.Bole
 
         private void toolStripMenuItemFlachdecke_Click(object sender, EventArgs e)
         {
-          HilfeDokumentZeigen("Beispiel Flachdecke.pdf");
+          HilfeDokumentZeigen("Flachdecke.pdf");
         }
 
         private void bodenplatteToolStripMenuItem_Click(object sender, EventArgs e)
         {
-          HilfeDokumentZeigen("Beispiel Bodenplatte.pdf");
+          HilfeDokumentZeigen("Bodenplatte.pdf");
         }
 
         private void verbundnachweisToolStripMenuItem_Click(object sender, EventArgs e)
         {
-          HilfeDokumentZeigen("Beispiel Verbundnachweis.pdf");
+          HilfeDokumentZeigen("Verbundnachweis.pdf");
         }
 
         /// <summary>
