@@ -506,6 +506,9 @@ namespace Ixlavio.Bole
                     frmDowl.Text = "BOLE Update";
                     frmDowl.StartPosition = FormStartPosition.CenterParent;
                     frmDowl.Herunterladen(true);
+                    // closed only once the modal download window is gone: under mono a main window
+                    // closed from inside that window's loop vanishes but the program keeps running
+                    if (UpdateSetupDatei != null) this.Close();
                 }
                 catch (Exception ex)
                 {
@@ -524,7 +527,6 @@ namespace Ixlavio.Bole
             if (e.DownloadetFilesList != null && e.DownloadetFilesList.Count > 0)
             {
                 UpdateSetupDatei = e.DownloadetFilesList[0];
-                this.Close();
             }
         }
         #endregion
