@@ -38,9 +38,6 @@ namespace Ixlavio.Bole
 			// Erforderlich für die Windows Form-Designerunterstützung
 			//
 			InitializeComponent();
-			// Transparent back colour is only accepted after this style is enabled.
-			this.SetStyle(ControlStyles.SupportsTransparentBackColor, true);
-			this.BackColor = Color.Transparent;
 			this.f_main = f_main;			
 		}
 		#endregion
