@@ -96,9 +96,7 @@ namespace Ixlavio.Bole.Nachweis
             switch (n)
             {
                 case tNorm.OE_Norm:
-                    // The spaces around the slashes are part of the stored text and come out as
-                    // written.
-                    o.Internetseite = "www.ixlavio.example / de - at / home";
+                    o.Internetseite = "www.ixlavio.example/de-at/home";
                     o.TelefonAWT = "+430000000000";
                     o.Mailadresse = "kontakt-at@ixlavio.example";
                     o.Geselschaft = "Schöck Bauteile Ges.m.b.H";
