@@ -26,14 +26,15 @@ namespace FendeTix
         /// gibt einen Pfad mit einem Dateinamen zurück
         /// </summary>
         public static string GibPfadmitDateinamen(string Pfad, string FileName) {
-            // A backslash is added only when Pfad lacks one at its end.
-            if (Pfad.EndsWith("\\"))
+            // The directory separator ('\\' on Windows) is added only when Pfad lacks one at its end.
+            string sep = System.IO.Path.DirectorySeparatorChar.ToString();
+            if (Pfad.EndsWith(sep))
             {
                 return Pfad + FileName;
             }
             else
             {
-                return Pfad + "\\" + FileName;
+                return Pfad + sep + FileName;
             }
         }
     }

@@ -24,10 +24,14 @@ namespace Ixlavio.Bole
             try
             {
                 Ini_Data_Set.Clear();
-                Ini_Data_Set.ReadXml(frm_main.reg.Path_Ini);
+                if (File.Exists(frm_main.reg.Path_Ini)) Ini_Data_Set.ReadXml(frm_main.reg.Path_Ini);
+                // A parameter file applies even without a main settings row: it gets the column
+                // defaults as its fallback row.
+                if (Ini_Data_Table.Rows.Count == 0 && !string.IsNullOrEmpty(frm_main.reg.Path_IniParam))
+                    Ini_Data_Table.Rows.Add(Ini_Data_Table.NewRow());
 
-                // Takes the first row only. An empty table throws here, so no setting is read at
-                // all.
+                // Takes the first row only. Without a parameter file an empty table throws here,
+                // so no setting is read at all.
                 var IniRow = Ini_Data_Set.Tables[0].Rows[0];
                 var FilesTable = LastFilesDataTable;
 
