@@ -857,7 +857,7 @@ namespace Ixlavio.Bole
 			this.p_WiR_U.MouseEnter += new System.EventHandler(this.nUD_R_WiMouseEnter);
 			this.p_WiR_U.MouseLeave += new System.EventHandler(this.Control_MouseLeave);
 
-			this.nUD_RU_Wi.Anchor = System.Windows.Forms.AnchorStyles.None;
+			this.nUD_RU_Wi.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)));
 			this.nUD_RU_Wi.Location = new System.Drawing.Point(4, 7);
 			this.nUD_RU_Wi.Maximum = new decimal(new int[] {
 			45,
@@ -873,7 +873,6 @@ namespace Ixlavio.Bole
 			this.nUD_RU_Wi.Size = new System.Drawing.Size(51, 21);
 			this.nUD_RU_Wi.TabIndex = 5;
 			this.nUD_RU_Wi.TabStop = false;
-			this.nUD_RU_Wi.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
 			this.nUD_RU_Wi.Visible = false;
 			this.nUD_RU_Wi.ValueChanged += new System.EventHandler(this.nUD_R_Wi_ValueChanged);
 
@@ -951,7 +950,7 @@ namespace Ixlavio.Bole
 			this.p_WiR_Re.MouseEnter += new System.EventHandler(this.nUD_R_WiMouseEnter);
 			this.p_WiR_Re.MouseLeave += new System.EventHandler(this.Control_MouseLeave);
 
-			this.nUD_RR_Wi.Anchor = System.Windows.Forms.AnchorStyles.None;
+			this.nUD_RR_Wi.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)));
 			this.nUD_RR_Wi.Location = new System.Drawing.Point(11, 7);
 			this.nUD_RR_Wi.Maximum = new decimal(new int[] {
 			45,
@@ -967,7 +966,6 @@ namespace Ixlavio.Bole
 			this.nUD_RR_Wi.Size = new System.Drawing.Size(51, 21);
 			this.nUD_RR_Wi.TabIndex = 5;
 			this.nUD_RR_Wi.TabStop = false;
-			this.nUD_RR_Wi.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
 			this.nUD_RR_Wi.Visible = false;
 			this.nUD_RR_Wi.ValueChanged += new System.EventHandler(this.nUD_R_Wi_ValueChanged);
 

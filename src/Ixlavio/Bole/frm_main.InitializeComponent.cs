@@ -95,7 +95,7 @@ namespace Ixlavio.Bole
             // 
             // nUD_RO_Wi
             // 
-            this.nUD_RO_Wi.Anchor = System.Windows.Forms.AnchorStyles.None;
+            this.nUD_RO_Wi.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)));
             this.nUD_RO_Wi.Location = new System.Drawing.Point(1, 7);
             this.nUD_RO_Wi.Maximum = new decimal(new int[] {
             45,
@@ -111,7 +111,6 @@ namespace Ixlavio.Bole
             this.nUD_RO_Wi.Size = new System.Drawing.Size(54, 21);
             this.nUD_RO_Wi.TabIndex = 5;
             this.nUD_RO_Wi.TabStop = false;
-            this.nUD_RO_Wi.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.nUD_RO_Wi.Visible = false;
             this.nUD_RO_Wi.ValueChanged += new System.EventHandler(this.nUD_R_Wi_ValueChanged);
             // 
@@ -879,7 +878,7 @@ namespace Ixlavio.Bole
             // 
             // nUD_RL_Wi
             // 
-            this.nUD_RL_Wi.Anchor = System.Windows.Forms.AnchorStyles.None;
+            this.nUD_RL_Wi.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)));
             this.nUD_RL_Wi.Location = new System.Drawing.Point(11, 9);
             this.nUD_RL_Wi.Maximum = new decimal(new int[] {
             45,
@@ -895,7 +894,6 @@ namespace Ixlavio.Bole
             this.nUD_RL_Wi.Size = new System.Drawing.Size(50, 21);
             this.nUD_RL_Wi.TabIndex = 5;
             this.nUD_RL_Wi.TabStop = false;
-            this.nUD_RL_Wi.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.nUD_RL_Wi.Visible = false;
             this.nUD_RL_Wi.ValueChanged += new System.EventHandler(this.nUD_R_Wi_ValueChanged);
             // 
