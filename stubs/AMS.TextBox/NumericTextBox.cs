@@ -1,8 +1,10 @@
 // Stand-in for the AMS.TextBox control library (not served): NumericTextBox with the members that
 // frm_main's designer code sets and the Double value frm_main reads and writes. The text is a number in
 // the current culture, after Prefix; typing is limited to such numbers, and on leaving the box (if needed)
-// and on setting Double the value is rounded to MaxDecimalPlaces, kept within RangeMin..RangeMax and shown
-// with digit groups of DigitsInGroup (0 = none). Flags and MaxWholeDigits are kept as given.
+// and on setting Double the value is rounded to MaxDecimalPlaces, kept within RangeMin..RangeMax when Flags
+// has bit 1 (frm_main sets it on sizes and loads, not on moments, beta and edge distances, whose handlers
+// check the value themselves) and shown with digit groups of DigitsInGroup (0 = none). MaxWholeDigits is
+// kept as given.
 using System;
 using System.ComponentModel;
 using System.Globalization;
@@ -65,7 +67,8 @@ namespace AMS.TextBox
 
         private double Begrenzt(double wert)
         {
-            return Math.Min(Math.Max(Math.Round(wert, MaxDecimalPlaces), RangeMin), RangeMax);
+            wert = Math.Round(wert, MaxDecimalPlaces);
+            return (Flags & 1) != 0 ? Math.Min(Math.Max(wert, RangeMin), RangeMax) : wert;
         }
 
         /// <summary>Rewrites the text only when it is no number or its value lies outside range/decimals.</summary>
