@@ -1372,6 +1372,7 @@ namespace Ixlavio.Bole
             // 
             // b_BetaredHilfe
             // 
+            this.b_BetaredHilfe.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.b_BetaredHilfe.Location = new System.Drawing.Point(115, 0);
             this.b_BetaredHilfe.Name = "b_BetaredHilfe";
             this.b_BetaredHilfe.Size = new System.Drawing.Size(23, 23);

@@ -1011,29 +1011,29 @@ namespace Ixlavio.Bole
 
         private void b_BetaHilfe_Click(object sender, EventArgs e)
         {
-          BetaHilfeZeigen(spl[361] + "\r\n\r\n" + spl[362] + "\r\n\r\n" + spl[363] + "\r\n\r\n" + spl[364]);
+          BetaErklaerungZeigen(aktPos.met_Beta == tMet_Beta.genau ? Properties.Resources.BetaErklaerung1 : Properties.Resources.BetaErklaerung);
         }
 
         private void b_BetaredHilfe_Click(object sender, EventArgs e)
         {
-          BetaHilfeZeigen(spl[515]);
+          BetaErklaerungZeigen(Properties.Resources.BetaErklaerung2);
         }
 
         /// <summary>
-        /// Unfolds the help text on the plan; b_Beta_Falten folds it again.
+        /// Unfolds the explanation picture over the plan in b_Beta_Falten; a click on it folds it
+        /// away again.
         /// </summary>
-        private void BetaHilfeZeigen(string text)
+        private void BetaErklaerungZeigen(Image bild)
         {
-          textBox1.Text = text;
-          textBox1.Visible = true;
+          b_Beta_Falten.BackgroundImage = bild;
+          b_Beta_Falten.Size = textBox1.Size;
           b_Beta_Falten.Visible = true;
-          textBox1.BringToFront();
           b_Beta_Falten.BringToFront();
+          TabConErg.SelectedTab = tP_Drauf;
         }
 
         private void button1_Click_1(object sender, EventArgs e)
         {
-          textBox1.Visible = false;
           b_Beta_Falten.Visible = false;
         }
 
