@@ -150,6 +150,16 @@ namespace Ixlavio.Bole
             toolStrip_RaU.Location = new Point((GrafPaDr.Width - toolStrip_RaU.Width) / 2, GrafPaDr.Height - toolStrip_RaU.Height);
         }
 
+        /// <summary>
+        /// Shows a control anchored bottom right on a drawing panel, abstX/abstY from that corner;
+        /// Mono does not move hidden controls along when the panel is resized.
+        /// </summary>
+        void UntenRechtsZeigen(Control c, int abstX, int abstY)
+        {
+            c.Location = new Point(c.Parent.Width - c.Width - abstX, c.Parent.Height - c.Height - abstY);
+            c.Visible = true;
+        }
+
         // Einen Knopf setzen oder ruecksetzen in abhaengikeit des Nachweisergebnisses
         private void DINButtonSetzen(DNachweis Na)
         {
@@ -780,7 +790,7 @@ namespace Ixlavio.Bole
                     if (value)
                     {
                         b_VerbNachw.Visible = true;
-                        chBSGTV.Visible = true;
+                        UntenRechtsZeigen(chBSGTV, 30, 5);
                     }
                     else
                     {

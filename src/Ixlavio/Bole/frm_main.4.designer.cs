@@ -540,11 +540,11 @@ namespace Ixlavio.Bole
         }
         private void GrafPa_MouseDown(object sender, MouseEventArgs e)
         {
-            if (e.Button == MouseButtons.Middle) b_zoom_Undo.Visible = true;
+            if (e.Button == MouseButtons.Middle) UntenRechtsZeigen(b_zoom_Undo, 3, 3);
         }
         private void GrafPaDr_MouseWheel(object sender, MouseEventArgs e)
         {
-            b_zoom_Undo.Visible = true;
+            UntenRechtsZeigen(b_zoom_Undo, 3, 3);
         }
         #endregion
         #endregion

@@ -595,12 +595,12 @@ namespace Ixlavio.Bole
 
 			// Only a middle-button press shows the undo button, since panning uses that button. A
 			// wheel turn, which zooms, always shows it.
-			if (e.Button == MouseButtons.Middle) b_zoom_Schn_Undo.Visible = true;
+			if (e.Button == MouseButtons.Middle) UntenRechtsZeigen(b_zoom_Schn_Undo, 3, 3);
 		}
 
 		private void GrafPaSchn_MouseWheel(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
-			b_zoom_Schn_Undo.Visible = true;
+			UntenRechtsZeigen(b_zoom_Schn_Undo, 3, 3);
 
 		}
 
