@@ -487,6 +487,9 @@ namespace Ixlavio.Bole
             if (aktPos.DN.Ergebn != DNachweis.tErgebn.zuhoch)
             {
                 Berechnet = true;
+                // With results on the plan a click selects rails instead of openings.
+                reg.SelOeffn = false;
+                reg.SelLeist = true;
                 if (regPos.mitVBN)
                 {
                     // Warns but does not stop: the arrays and the drawing below are still built
