@@ -52,6 +52,8 @@ namespace Ixlavio.Bole
 			this.b_OK.Size = new System.Drawing.Size(75, 23);
 			this.b_OK.Text = "OK";
 			this.AcceptButton = this.b_OK;
+			// a title from the start: Mono keeps the outer size when a title bar appears later
+			this.Text = "#Bewehrungsgrad";
 			this.ClientSize = new System.Drawing.Size(444, 207);
 			this.ControlBox = false;
 			this.Controls.AddRange(new System.Windows.Forms.Control[] {
