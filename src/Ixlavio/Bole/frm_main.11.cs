@@ -317,6 +317,7 @@ namespace Ixlavio.Bole {
 		}
 
 		private void OffnData_inAktPos( int PosNr ) {
+			reg.OffnSelIndex = -1;		// the selection points into the openings being replaced
 			aktPos.Oeffn.Clear();
 			DataRow[] off = Pos_Data_Table.Rows[ PosNr ].GetChildRows( relOeffn );
 			// The values persist across loop iterations. A non-double field in a row keeps the

@@ -222,6 +222,7 @@ namespace Ixlavio.Bole
                 {
                     if (aktPos.Oeffn[0].Trhalo)
                     {
+                        reg.OffnSelIndex = -1;
                         aktPos.Oeffn.RemoveAt(0);
                     }
                 }
