@@ -27,6 +27,7 @@ namespace Bole.Tests
 		readonly List<string> dialoge = new List<string>();
 		DialogResult antwort;
 		Action<Form> beimDialog;
+		string appDaten, xdgVorher;
 
 		T Feld<T>(string name) { return (T)typeof(frm_main).GetField(name, alle).GetValue(f); }
 
@@ -34,6 +35,10 @@ namespace Bole.Tests
 		public void Starten()
 		{
 			Ixlavio.Bole.Properties.Settings.Default.UpdateServer = "http://127.0.0.1:9/";
+			// a fresh app data folder: the position starts from the built-in defaults
+			xdgVorher = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
+			appDaten = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "InputsTests" + Guid.NewGuid());
+			Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", appDaten);
 			frm_main.reg.StartFensterZeigen = false;
 			dialoge.Clear();
 			antwort = DialogResult.No;
@@ -60,6 +65,8 @@ namespace Bole.Tests
 		{
 			schliesser.Dispose();
 			f.Dispose();
+			Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", xdgVorher);
+			if (System.IO.Directory.Exists(appDaten)) System.IO.Directory.Delete(appDaten, true);
 		}
 
 		/// <summary>Types into a number box and leaves it: the box validates, then its Validated handler runs.</summary>
