@@ -876,6 +876,8 @@ namespace Ixlavio.Bole
 					ph = Convert.ToInt16(sr.ReadLine());
 					sr.Close();
 					CSize = new ControlSize(this);
+					// Mono centers a CenterScreen form after Load, over the stored place.
+					StartPosition = FormStartPosition.Manual;
 					// s_scr clips the stored geometry to the current screen, so a window saved on
 					// a monitor that has since been removed still opens visible.
 					s_scr(this, px, py, pw, ph);
@@ -1044,7 +1046,8 @@ namespace Ixlavio.Bole
 
 		/// <summary>
 		/// Umbenennen einer Position im Baum. Ein belegter Name wird ueber den Namensdialog ersetzt, der
-		/// Knoten zeigt danach den tatsaechlich vergebenen Namen. Der Projektknoten wird nicht umbenannt.
+		/// Knoten zeigt danach den tatsaechlich vergebenen Namen. Der Projektknoten wird nicht umbenannt,
+		/// ein leerer Name nicht angenommen.
 		/// </summary>
 		private void ProjTreeView_AfterLabelEdit(object sender, NodeLabelEditEventArgs e)
 		{
@@ -1055,7 +1058,7 @@ namespace Ixlavio.Bole
 				e.Node.Text = aktPos.Name;
 				e.Node.Name = aktPos.Name;
 			}
-			else if (e.Node.Parent == null) e.CancelEdit = true;
+			else e.CancelEdit = true;
 		}
 
 		/// <summary>

@@ -31,6 +31,7 @@ namespace Ixlavio.Bole
             DefDatenSet.Tables[Pos_Data_Table.TableName].Rows.Clear();		//alle ZeilenEinträge entfernen
             DefDatenSet.Tables[Offn_Data_Table.TableName].Rows.Clear();		//alle ZeilenEinträge entfernen
             DefDatenSet.Tables[Stueck_Data_Table.TableName].Rows.Clear();	//alle ZeilenEinträge entfernen
+            DefDatenSet.Tables[Erg_Data_Table.TableName].Rows.Clear();		//alle ZeilenEinträge entfernen
 
             DefDatenSet.Tables[Pos_Data_Table.TableName].Rows.Add(NeueZeile);
 

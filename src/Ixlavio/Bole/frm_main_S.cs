@@ -622,6 +622,7 @@ namespace Ixlavio.Bole
                 Pos_Data_Table.Rows.Add(PosRow);
                 AktPosNrinDataTable = RowNumber(neuName);
                 Position_Uebern();
+                regForm.ProjGespeichert = false;
                 setProjTree();
                 // Tree nodes are looked up by name key, so the name must match the node key
                 // created by setProjTree.
@@ -734,6 +735,8 @@ namespace Ixlavio.Bole
 
                 if (abbruch == false)
                 {
+                    // Set before reading: a file that can't be read resets it, so saving asks for a name.
+                    reg.Proj_schon_gesp = true;
                     read_DAT(reg.File_Path);
                     this.Text = "Schöck BOLE:  " + reg.File_Path;
                     this.setProjTree();
@@ -741,7 +744,6 @@ namespace Ixlavio.Bole
                     AktPosNrinDataTable = 0;
                     // Assumes the loaded file has at least one position.
                     this.ProjTreeView.SelectedNode = ProjTreeView.Nodes["Positions"].Nodes[0];
-                    reg.Proj_schon_gesp = true;
                 }
             }
         }
