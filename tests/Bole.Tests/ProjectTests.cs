@@ -143,6 +143,7 @@ namespace Bole.Tests
 			Antwort(DialogResult.No);                      // the new project is not saved
 			Klick("tSMI_File0");
 			Assert.AreEqual(2, Positionen.Count);
+			Assert.IsTrue(f.regForm.ProjGespeichert);     // the opened project has no changes
 			f.ProjTreeView.SelectedNode = Positionen["P 1-1"];
 			Assert.AreEqual(400, f.aktPos.h);
 			Assert.AreEqual(1, f.aktPos.Oeffn.Count);

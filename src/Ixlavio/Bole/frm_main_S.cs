@@ -682,8 +682,10 @@ namespace Ixlavio.Bole
                         Projekt_Speichern();
                         break;
                     case DialogResult.No:
-                        // Discarding changes still marks the position as taken over.
+                        // Discarding changes: the position counts as taken over and the project
+                        // as saved, so the opened project does not inherit the old one's changes.
                         regForm.PosUebernommen = true;
+                        regForm.ProjGespeichert = true;
                         break;
                     case DialogResult.Cancel:
                         abbruch = true;
