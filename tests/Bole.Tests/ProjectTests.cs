@@ -77,6 +77,9 @@ namespace Bole.Tests
 		{
 			timer.Dispose();
 			f.Dispose();
+			frm_main.reg.File_Path = "";                   // static settings back for the other fixtures
+			frm_main.reg.Datumdrucken = true;
+			frm_main.reg.AusgabePathes.dxfAusgabeAuto = false;
 			Assert.IsNull(unerwartet, "unexpected window");
 			Assert.AreEqual(antworten.Length, n, "windows answered");
 		}
