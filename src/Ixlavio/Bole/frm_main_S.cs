@@ -626,6 +626,7 @@ namespace Ixlavio.Bole
                 Pos_Data_Table.Rows.Add(PosRow);
                 AktPosNrinDataTable = RowNumber(neuName);
                 Position_Uebern();
+                regForm.ProjGespeichert = false;
                 setProjTree();
                 // Tree nodes are looked up by name key, so the name must match the node key
                 // created by setProjTree.
@@ -685,8 +686,10 @@ namespace Ixlavio.Bole
                         Projekt_Speichern();
                         break;
                     case DialogResult.No:
-                        // Discarding changes still marks the position as taken over.
+                        // Discarding changes: the position counts as taken over and the project
+                        // as saved, so the opened project does not inherit the old one's changes.
                         regForm.PosUebernommen = true;
+                        regForm.ProjGespeichert = true;
                         break;
                     case DialogResult.Cancel:
                         abbruch = true;
@@ -738,6 +741,8 @@ namespace Ixlavio.Bole
 
                 if (abbruch == false)
                 {
+                    // Set before reading: a file that can't be read resets it, so saving asks for a name.
+                    reg.Proj_schon_gesp = true;
                     read_DAT(reg.File_Path);
                     this.Text = "Schöck BOLE:  " + reg.File_Path;
                     this.setProjTree();
@@ -745,7 +750,6 @@ namespace Ixlavio.Bole
                     AktPosNrinDataTable = 0;
                     // Assumes the loaded file has at least one position.
                     this.ProjTreeView.SelectedNode = ProjTreeView.Nodes["Positions"].Nodes[0];
-                    reg.Proj_schon_gesp = true;
                 }
             }
         }
