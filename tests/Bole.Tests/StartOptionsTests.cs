@@ -1,6 +1,7 @@
 using System;
 using System.Drawing.Printing;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Threading;
@@ -92,7 +93,7 @@ namespace Bole.Tests
 		[Test]
 		public void Parameterdatei_ohne_bole_ini_speichert_Projekt_und_PDF_und_schliesst()
 		{
-			Assume.That(new PrinterSettings { PrinterName = "PDF" }.IsValid, "needs the CUPS queue PDF");
+			Assume.That(PrinterSettings.InstalledPrinters.Cast<string>().Contains("PDF"), "needs the CUPS queue PDF");
 			Schreibe(param, "<LastFile>" + projekt + "</LastFile><PosName>P 2</PosName><Drucker>PDF</Drucker><pdfAuto>true</pdfAuto>"
 				+ "<AusgPfadPDF>" + aus + "</AusgPfadPDF><pdfDateiName>P2.pdf</pdfDateiName><NachAusgSchl>true</NachAusgSchl>");
 			string vorher = File.ReadAllText(projekt);
