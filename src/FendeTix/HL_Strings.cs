@@ -26,14 +26,14 @@ namespace FendeTix
         /// gibt einen Pfad mit einem Dateinamen zurück
         /// </summary>
         public static string GibPfadmitDateinamen(string Pfad, string FileName) {
-            // A backslash is added only when Pfad lacks one at its end.
+            // A separator is added only when Pfad lacks a backslash at its end.
             if (Pfad.EndsWith("\\"))
             {
                 return Pfad + FileName;
             }
             else
             {
-                return Pfad + "\\" + FileName;
+                return Path.Combine(Pfad, FileName);
             }
         }
     }

@@ -176,8 +176,8 @@ namespace Ixlavio.Bole
             }
             else
             {
-                myFile1 = System.IO.Path.GetDirectoryName(DateiName) + "\\" +
-                          System.IO.Path.GetFileNameWithoutExtension(DateiName);
+                myFile1 = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(DateiName),
+                          System.IO.Path.GetFileNameWithoutExtension(DateiName));
             }
 
             string strazwint = System.IO.Path.GetExtension(DateiName);

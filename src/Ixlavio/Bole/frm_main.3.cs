@@ -903,7 +903,7 @@ namespace Ixlavio.Bole
 			// default printer is used.
 			if (!prndoc.PrinterSettings.IsValid)
 			{
-				prndoc.PrinterSettings.PrinterName = null;
+				prndoc.PrinterSettings.PrinterName = new PrinterSettings().PrinterName;
 			}
 			// IntPtr.Size is 8 only in a 64-bit process. The newer print dialog is used there and
 			// the older one otherwise.

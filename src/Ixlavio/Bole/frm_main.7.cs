@@ -369,7 +369,7 @@ namespace Ixlavio.Bole {
 
         public void PrintToPDF() {
             // The file name is built from the configured output folder and PDF file name.
-            string dateipfad = reg.AusgabePathes.PDFAusgabePfad + "\\" + reg.AusgabePathes.PdfDateiName;
+            string dateipfad = Path.Combine(reg.AusgabePathes.PDFAusgabePfad, reg.AusgabePathes.PdfDateiName);
 
             if (!Directory.Exists(reg.AusgabePathes.PDFAusgabePfad)) {
                 Directory.CreateDirectory(reg.AusgabePathes.PDFAusgabePfad);
