@@ -48,8 +48,9 @@ namespace Bole.Tests
 			// other dialogs are confirmed (message boxes, print and page setup dialog), the preview closes.
 			t = new System.Windows.Forms.Timer { Interval = 200 };
 			t.Tick += (s, e) => {
-				foreach (Form o in Application.OpenForms) if (o != f && o.Modal) {
+				foreach (Form o in Application.OpenForms.Cast<Form>().Reverse()) if (o != f && o.Modal) {   // the newest first
 					dialoge.Add(o.GetType().Name);
+					if (o is PrintPreviewDialog) ((PrintPreviewDialog)o).PrintPreviewControl.Refresh();   // lays out its pages
 					if (o is frm_DruckManager) o.GetType().GetMethod(DruckManagerKnopf, alle).Invoke(o, new object[] { null, null });
 					else if (o.AcceptButton != null) o.AcceptButton.PerformClick();
 					else o.Close();
@@ -135,6 +136,7 @@ namespace Bole.Tests
 		{
 			Rufe("b_PosUeb_Click");
 			Rufe("b_UebAls_Click");   // a calculated copy "P 1-1"
+			Rufe("b_Print_Preview_Click");
 			DruckManagerKnopf = "bAlleDruck_Click";
 			var pc = new PreviewPrintController();
 			Feld<PrintDocument>("prndoc").PrintController = pc;
@@ -142,6 +144,8 @@ namespace Bole.Tests
 			Assert.AreEqual(4, pc.GetPreviewPageInfo().Length);
 			Assert.AreEqual(4, f.iPageNumber);   // the page count runs on over both positions
 			Assert.AreEqual("P 1-1", f.aktPos.Name);
+			Rufe("b_Print_Preview_Click");   // mono's print dialog left its controller on the document
+			CollectionAssert.AreEqual(new[] { "frm_PosName", "PrintPreviewDialog", "frm_DruckManager", "DialogForm", "PrintPreviewDialog" }, dialoge);
 		}
 
 		[Test]
@@ -181,6 +185,7 @@ namespace Bole.Tests
 			frm_main.reg.AusgabePathes.PdfDateiName = "P1.pdf";
 			frm_main.reg.DruckerName = "PDF";
 			int vorher = Directory.CreateDirectory(CupsPdf).GetFiles().Length;
+			Rufe("b_Print_Preview_Click");   // a preview before must not catch the print
 			Feld<ToolStripButton>("b_Save_pdf").PerformClick();
 			Assert.IsTrue(File.Exists(frm_main.reg.File_Path));
 			// Mono writes the job (PostScript) to the file and hands it to CUPS, where cups-pdf makes the PDF.

@@ -279,7 +279,12 @@ namespace Ixlavio.Bole {
             // Without a valid printer the preview cannot lay out pages, so an error message is
             // shown instead.
             if (prndoc.PrinterSettings.IsValid) {
+                // Mono's print dialog leaves its status controller on the document, which the
+                // preview would print through, and the preview leaves its own controller, which a
+                // later print would go into: the preview starts and ends on the printer's.
+                prndoc.PrintController = new StandardPrintController();
                 predlg.ShowDialog();
+                prndoc.PrintController = new StandardPrintController();
             } else {
                 MessageBox.Show(spl[467], spl[93], MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
