@@ -43,6 +43,7 @@ namespace Bole.Tests
 			altPfad = frm_main.reg.File_Path;
 			frm_main.reg.Proj_schon_gesp = true;
 			DruckManagerKnopf = "bAktPosDruck_Click";
+			VorschauDrucken = false;
 			frm_main.reg.File_Path = Path.Combine(dir, "p.bole");
 			// Modal dialogs answer as a user would: the print manager prints the current position,
 			// other dialogs are confirmed (message boxes, print and page setup dialog), the preview closes.
@@ -51,6 +52,10 @@ namespace Bole.Tests
 				foreach (Form o in Application.OpenForms.Cast<Form>().Reverse()) if (o != f && o.Modal) {   // the newest first
 					dialoge.Add(o.GetType().Name);
 					if (o is PrintPreviewDialog) ((PrintPreviewDialog)o).PrintPreviewControl.Refresh();   // lays out its pages
+					if (o is PrintPreviewDialog && VorschauDrucken) {   // its print button
+						var tb = o.Controls.OfType<ToolBar>().Single();
+						typeof(ToolBar).GetMethod("OnButtonClick", alle).Invoke(tb, new object[] { new ToolBarButtonClickEventArgs(tb.Buttons[0]) });
+					}
 					if (o is frm_DruckManager) o.GetType().GetMethod(DruckManagerKnopf, alle).Invoke(o, new object[] { null, null });
 					else if (o.AcceptButton != null) o.AcceptButton.PerformClick();
 					else o.Close();
@@ -63,6 +68,7 @@ namespace Bole.Tests
 		}
 
 		string DruckManagerKnopf, altPfad;
+		bool VorschauDrucken;
 		System.Windows.Forms.Timer t;
 
 		[TearDown]
@@ -152,8 +158,11 @@ namespace Bole.Tests
 		public void Stueckliste_zeigt_Leisten_und_Summe()
 		{
 			Feld<NumericUpDown>("nUD_AnzStutz").Value = 3;
+			int vorher = Directory.CreateDirectory(CupsPdf).GetFiles().Length;
+			VorschauDrucken = true;
 			Rufe("b_StList_Click");
 			Assert.Contains("PrintPreviewDialog", dialoge);
+			Assert.IsTrue(NeuesPdf(vorher));   // printed from the preview
 			var texte = Texte(f.GrStList).ToList();
 			string leiste = f.aktPos.Bole.BezeichnungLeiste;
 			Assert.AreEqual(2, texte.Count(t => t == leiste));   // position row and total row
@@ -177,6 +186,12 @@ namespace Bole.Tests
 
 		const string CupsPdf = "/tmp/cups-pdf";   // "Out" of /etc/cups/cups-pdf.conf, see .ci/run
 
+		static bool NeuesPdf(int vorher)
+		{
+			for (int i = 0; i < 100 && Directory.GetFiles(CupsPdf).Length == vorher; i++) Thread.Sleep(100);
+			return Directory.GetFiles(CupsPdf).Length > vorher;
+		}
+
 		[Test]
 		public void Speichern_mit_PDF_druckt_in_die_Datei()
 		{
@@ -190,8 +205,7 @@ namespace Bole.Tests
 			Assert.IsTrue(File.Exists(frm_main.reg.File_Path));
 			// Mono writes the job (PostScript) to the file and hands it to CUPS, where cups-pdf makes the PDF.
 			Assert.Greater(new FileInfo(Path.Combine(dir, "pdf", "P1.pdf")).Length, 1000);
-			for (int i = 0; i < 100 && Directory.GetFiles(CupsPdf).Length == vorher; i++) Thread.Sleep(100);
-			Assert.Greater(Directory.GetFiles(CupsPdf).Length, vorher);
+			Assert.IsTrue(NeuesPdf(vorher));
 		}
 	}
 }

@@ -895,6 +895,9 @@ namespace Ixlavio.Bole
 			setdlg.Document = prndoc;
 
 			predlg.Document = prndoc;
+			// Mono's preview has a print button that does nothing: it prints the document shown.
+			foreach (ToolBar tb in predlg.Controls.OfType<ToolBar>())
+				tb.ButtonClick += (s, ev) => { if (Equals(ev.Button.Tag, 0)) { prndoc.PrintController = new StandardPrintController(); prndoc.Print(); } };
 
 
 			// Drucker- infos
