@@ -897,6 +897,9 @@ namespace Ixlavio.Bole
 			setdlg.Document = prndoc;
 
 			predlg.Document = prndoc;
+			// Mono's preview has a print button that does nothing: it prints the document shown.
+			foreach (ToolBar tb in predlg.Controls.OfType<ToolBar>())
+				tb.ButtonClick += (s, ev) => { if (Equals(ev.Button.Tag, 0)) { prndoc.PrintController = new StandardPrintController(); prndoc.Print(); } };
 
 
 			// Drucker- infos
@@ -905,7 +908,7 @@ namespace Ixlavio.Bole
 			// default printer is used.
 			if (!prndoc.PrinterSettings.IsValid)
 			{
-				prndoc.PrinterSettings.PrinterName = null;
+				prndoc.PrinterSettings.PrinterName = new PrinterSettings().PrinterName;
 			}
 			// IntPtr.Size is 8 only in a 64-bit process. The newer print dialog is used there and
 			// the older one otherwise.
