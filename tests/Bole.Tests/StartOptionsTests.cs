@@ -64,7 +64,8 @@ namespace Bole.Tests
 			EventHandler idle = null;
 			idle = (s, e) =>
 			{
-				frm_main f = Application.OpenForms.Count > 0 ? Application.OpenForms[0] as frm_main : null;
+				// (mono's print status dialogs of earlier prints stay in OpenForms)
+				frm_main f = Application.OpenForms.OfType<frm_main>().FirstOrDefault();
 				if (f == null || !(bool)Feld(f, "LoadFertig")) return;
 				Application.Idle -= idle;
 				try { pruefe(f); } catch (Exception ex) { fehler = ex; f.Dispose(); }
