@@ -16,11 +16,10 @@ namespace Bole.Tests
 	/// DXF export of the calculated default position (toolbar button in automatic mode) and the DXF
 	/// settings dialog; the written file is read back as group-code pairs.
 	/// </summary>
-	[TestFixture, Apartment(ApartmentState.STA)]
-	public class DxfTests
+	[TestFixture]
+	public class DxfTests : FensterTests
 	{
 		const string Dr = "Ixlavio_BOLE_Draufsicht", Sc = "Ixlavio_BOLE_Schnitt";
-		frm_main f;
 		string dir;
 
 		object Rufe(object o, string m, params object[] a) { return o.GetType().GetMethod(m, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, a); }
@@ -29,11 +28,6 @@ namespace Bole.Tests
 		[SetUp]
 		public void Starten()
 		{
-			Ixlavio.Bole.Properties.Settings.Default.UpdateServer = "http://127.0.0.1:9/";
-			frm_main.reg.StartFensterZeigen = false;
-			f = new frm_main();
-			f.Show();
-			Application.DoEvents();
 			dir = Path.Combine(Path.GetTempPath(), "bole_dxf_" + Guid.NewGuid().ToString("N"));
 			Directory.CreateDirectory(dir);
 			frm_main.reg.Path_AppData = dir;
@@ -46,7 +40,6 @@ namespace Bole.Tests
 		public void Schliessen()
 		{
 			frm_main.reg.AusgabePathes.dxfAusgabeAuto = false;
-			f.Dispose();
 			Directory.Delete(dir, true);
 		}
 

@@ -8,32 +8,10 @@ using NUnit.Framework;
 
 namespace Bole.Tests
 {
-	/// <summary>
-	/// The main window as Main starts it (needs a display: xvfb-run). The update check goes to a
-	/// local port where nothing listens.
-	/// </summary>
-	[TestFixture, Apartment(ApartmentState.STA)]
-	public class MainFormTests
+	/// <summary>The main window as Main starts it.</summary>
+	[TestFixture]
+	public class MainFormTests : FensterTests
 	{
-		frm_main f;
-
-		T Feld<T>(string name) { return (T)typeof(frm_main).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f); }
-
-		[SetUp]
-		public void Starten()
-		{
-			Ixlavio.Bole.Properties.Settings.Default.UpdateServer = "http://127.0.0.1:9/";
-			frm_main.reg.StartFensterZeigen = false;
-			f = new frm_main();
-			f.Show();
-			Application.DoEvents();
-		}
-
-		[TearDown]
-		public void Schliessen()
-		{
-			f.Dispose();   // without the save prompt of Close
-		}
 
 		[Test]
 		public void Fenster_startet_mit_Position_und_Draufsicht()

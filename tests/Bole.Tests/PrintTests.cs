@@ -19,24 +19,16 @@ namespace Bole.Tests
 	/// Page setup, preview, print, piece list, TIFF, EMF and save-with-PDF of a calculated position.
 	/// Needs the CUPS printer "PDF" (cups-pdf) as the default printer, as .ci/run sets it up.
 	/// </summary>
-	[TestFixture, Apartment(ApartmentState.STA)]
-	public class PrintTests
+	[TestFixture]
+	public class PrintTests : FensterTests
 	{
-		frm_main f;
 		string dir;
 		List<string> dialoge = new List<string>();
-		const BindingFlags alle = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
-		T Feld<T>(string name) { return (T)typeof(frm_main).GetField(name, alle).GetValue(f); }
 		void Rufe(string name) { typeof(frm_main).GetMethod(name, alle).Invoke(f, new object[] { f, EventArgs.Empty }); }
 
 		[SetUp]
 		public void Starten()
 		{
-			Ixlavio.Bole.Properties.Settings.Default.UpdateServer = "http://127.0.0.1:9/";
-			frm_main.reg.StartFensterZeigen = false;
-			f = new frm_main();
-			f.Show();
-			Application.DoEvents();
 			dir = Path.Combine(Path.GetTempPath(), "bole_druck_" + Guid.NewGuid().ToString("N"));
 			Directory.CreateDirectory(dir);
 			frm_main.reg.Path_AppData = dir;
@@ -78,7 +70,6 @@ namespace Bole.Tests
 			frm_main.reg.Proj_schon_gesp = false;
 			frm_main.reg.File_Path = altPfad;
 			frm_main.reg.AusgabePathes.PDFAusgabeAuto = frm_main.reg.AusgabePathes.tiffAusgabeAuto = frm_main.reg.AusgabePathes.emfAusgabeAuto = false;
-			f.Dispose();
 			Directory.Delete(dir, true);
 		}
 
