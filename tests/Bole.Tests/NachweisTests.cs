@@ -96,7 +96,10 @@ namespace Bole.Tests
 			Posit p = Pos(tNorm.EN_ETA, 100);
 			p.Oeffn.Add(new Oeffn_Reck(p, new FendeTix.Vektor(1000, 0), 200, 200));
 			p.Werte_Aktualisieren();
-			Assert.AreEqual(u2d - 2 * 600 * 100 / 900.0, new U_kr(p, 400).Laenge_netto_mitOffn, 1e-6);
+			U_kr uo = new U_kr(p, 400);
+			Assert.AreEqual(u2d - 2 * 600 * 100 / 900.0, uo.Laenge_netto, 1e-6);
+			Assert.AreEqual(u2d, uo.Laenge_netto_mitOffn, 1e-6);
+			Assert.AreEqual(uo.Laenge_netto, uo.Laenge_Uo_netto, 1e-6);
 		}
 
 		[Test]

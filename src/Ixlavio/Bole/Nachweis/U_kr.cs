@@ -158,7 +158,7 @@ namespace Ixlavio.Bole.Nachweis
             ra = Oeffnungen(ra, pos);
             SPUo_List = uo.Select(e => new SPU(e.AnfPkt, e.AnfTyp, e)).ToList();
             SPUo_List_o_OffnSP = SPUo_List.Where(s => s.typ != SPU.SPU_typ.OP).ToList();
-            Laenge_Uo_netto = Netto(uo, false);
+            Laenge_Uo_netto = Netto(uo, true);
             Flaeche_Uo = Flaeche(uo);
 
             int k = Enumerable.Range(0, ra.Count).FirstOrDefault(i => !ra[i].typ_Rand && ra[(i + ra.Count - 1) % ra.Count].typ_Rand);
@@ -178,8 +178,8 @@ namespace Ixlavio.Bole.Nachweis
                 SPRa_List = SP_List = SPUo_List;
             }
             EL_List_U = ra;
-            Laenge_netto = Netto(ra, false);
-            Laenge_netto_mitOffn = Netto(ra, true);
+            Laenge_netto = Netto(ra, true);
+            Laenge_netto_mitOffn = Netto(ra, false);
             Flaeche_U = Flaeche(ra);
         }
 
