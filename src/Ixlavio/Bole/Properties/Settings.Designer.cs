@@ -19,7 +19,7 @@ namespace Ixlavio.Bole.Properties
         /// Folder on the update server that holds VersionBOLE.sbinfo and BOLE_setup.exe.
         /// </summary>
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("https://downloads.example/Software/BOLE/")]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8765/")]
         public string UpdateServer
         {
             get
