@@ -62,7 +62,7 @@ namespace Bole.Tests
 		{
 			var dn = (Nachweis_EC2_AT)Pos(tNorm.EC2_AT).DN;
 			Assert.AreEqual(DNachweis.tErgebn.Bew_erf, dn.Ergebn);
-			// the outer perimeter keeps v_Rd,c of EC2 (no DIN factor κ_a): 0.12·2·20^(1/3)·200 = 130.3 kN/m
+			// the outer perimeter keeps v_Rd,c of EC2 (κ_a = 1: set by hand, the default): 0.12·2·20^(1/3)·200 = 130.3 kN/m
 			Assert.AreEqual(0.12 * 2 * f13 * 200, dn.v_Rd_ct_a, 1e-6);
 		}
 
@@ -71,8 +71,9 @@ namespace Bole.Tests
 		{
 			var dn = (Nachweis_PN)Pos(tNorm.PN).DN;
 			Assert.AreEqual(DNachweis.tErgebn.Bew_erf, dn.Ergebn);
+			// V_Rd = f_ctk,0.05/γc·u_p·d = 1.5/1.5 MPa · 2228.4 mm · 200 mm = 445.7 kN < β·V_Ed = 550 kN,
 			// u_p = (u(0.1) - 0.5 + u(d)) / 2 = (1600 + 0.2π - 0.5 + 1600 + 400π) / 2 = 2228.4 mm
-			Assert.AreEqual((3200 + 0.2 * Math.PI - 0.5 + 400 * Math.PI) / 2, dn.Up, 1e-6);
+			Assert.AreEqual(1.5 / 1.5 * (3200 + 0.2 * Math.PI - 0.5 + 400 * Math.PI) / 2 * 200 / 1000, dn.v_Rd_ct, 1e-6);
 		}
 
 		[Test]
