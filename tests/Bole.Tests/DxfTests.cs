@@ -81,9 +81,17 @@ namespace Bole.Tests
 		public void OhneBlock_lose_Elemente_und_geschlossene_Rechtecke()
 		{
 			f.regDXF.OhneBlock = true;
+			f.regDXF.ZeigDrBem = true;
 			var e = Export();
 			Assert.IsFalse(e.Any(r => r[0] == "BLOCK" || r[0] == "INSERT"));
 			foreach (HLGrPa.Linie l in f.grStuet.DE) Assert.IsTrue(HatLinie(e, l.AnfPkt), "column");
+			// by is dimensioned right of the column (x > 250), as on the plan: a Y dimension is built
+			// along x and turned back by its TransformMatrix
+			var y = Feld<HLGrPa.Bemassung>(f, "gr_yMass");
+			var pk = new[] { ((HLGrPa.Linie)y.DO[0].DE[0]).AnfPktF };
+			y.TransformMatrix.TransformPoints(pk);
+			Assert.Greater(pk[0].X, 250);
+			Assert.IsTrue(HatLinie(e, new PunktD(pk[0].X, pk[0].Y)), "dimension of by");
 			int p = e.FindIndex(r => r[0] == "POLYLINE");
 			Assert.AreEqual("1", e[p][70]);
 			Assert.AreEqual(Sc, e[p][8]);

@@ -283,10 +283,22 @@ namespace Ixlavio.Bole
         /// <param name="OffsetX">X Versatz als Offset zum 0-Punkt</param>
         /// <param name="OffsetY">Y Versatz als Offset zum 0-Punkt</param>
         /// <param name="regDXF">Registratur mit den DXF Ausgabe Einstellungen</param>
-        static private void AddDXFElem(DxfDocument dxfe, HLGrPa.DrawObj DrO, float OffsetX, float OffsetY, RegDXF regDXF)
+        static private void AddDXFElem(DxfDocument dxfe, HLGrPa.DrawObj DrO, float OffsetX, float OffsetY, RegDXF regDXF, System.Drawing.Drawing2D.Matrix aussen = null)
         {
           if (DrO.Aktiv)
           {
+            // Every point goes through the object's TransformMatrix after those of its parents, as Paint
+            // draws it (a Y dimension is built as an X dimension and turned back by it); arcs turn with it.
+            System.Drawing.Drawing2D.Matrix m = aussen == null ? new System.Drawing.Drawing2D.Matrix() : aussen.Clone();
+            m.Multiply(DrO.TransformMatrix);
+            Func<double, double, double, double, Vector2> T = (x, y, ox, oy) =>
+            {
+              PointF[] p = { new PointF((float)x, (float)y) };
+              m.TransformPoints(p);
+              return new Vector2(p[0].X + ox, p[0].Y + oy);
+            };
+            Func<Line, Line> TL = ln => new Line(T(ln.StartPoint.X, ln.StartPoint.Y, 0, 0), T(ln.EndPoint.X, ln.EndPoint.Y, 0, 0));
+            float dW = (float)(Math.Atan2(m.Elements[1], m.Elements[0]) * 180 / Math.PI);
             // OhneBlock writes every element as a loose entity with the offset applied to each
             // point. Otherwise the elements are collected in a block without the offset, and one
             // Insert at the offset places the block.
@@ -300,26 +312,26 @@ namespace Ixlavio.Bole
                   if (DrO.DE[dei] is HLGrPa.Linie)
                   {
                     HLGrPa.Linie l = DrO.DE[dei] as HLGrPa.Linie;
-                    Vector2 anf = new Vector2(l.AnfPkt.X + OffsetX, l.AnfPkt.Y + OffsetY);
-                    Vector2 end = new Vector2(l.EndPkt.X + OffsetX, l.EndPkt.Y + OffsetY);
+                    Vector2 anf = T(l.AnfPkt.X, l.AnfPkt.Y, OffsetX, OffsetY);
+                    Vector2 end = T(l.EndPkt.X, l.EndPkt.Y, OffsetX, OffsetY);
                     Line dxfl = new Line(anf, end);
                     dxfe.Entities.Add(dxfl);
                   }
                   if (DrO.DE[dei] is HLGrPa.Bogen)
                   {
                     HLGrPa.Bogen b = DrO.DE[dei] as HLGrPa.Bogen;
-                    Vector2 mtl = new Vector2(b.MtlPkt.X + OffsetX, b.MtlPkt.Y + OffsetY);
+                    Vector2 mtl = T(b.MtlPkt.X, b.MtlPkt.Y, OffsetX, OffsetY);
                     // The end angle is start plus sweep. For example, start 30 and sweep 90 give
                     // an arc from 30 to 120.
                     float enw = b.SweepWi + b.StartWi; //End-Winkel
-                    Arc dxfa = new Arc(mtl, b.Radius, b.StartWi, enw);
+                    Arc dxfa = new Arc(mtl, b.Radius, b.StartWi + dW, enw + dW);
                     dxfe.Entities.Add(dxfa);
 
                   }
                   if (DrO.DE[dei] is HLGrPa.Kreis)
                   {
                     HLGrPa.Kreis k = DrO.DE[dei] as HLGrPa.Kreis;
-                    Vector2 mtl = new Vector2(k.MtlPkt.X + OffsetX, k.MtlPkt.Y + OffsetY);
+                    Vector2 mtl = T(k.MtlPkt.X, k.MtlPkt.Y, OffsetX, OffsetY);
                     Circle dxfk = new Circle(mtl, k.Radius);
                     dxfe.Entities.Add(dxfk);
 
@@ -328,10 +340,10 @@ namespace Ixlavio.Bole
                   if (DrO.DE[dei] is HLGrPa.Rechteck)
                   {
                     HLGrPa.Rechteck reckt = DrO.DE[dei] as HLGrPa.Rechteck;
-                    List<Vector2> vts = new List<Vector2> { new Vector2(reckt.rect.Left + OffsetX, reckt.rect.Top + OffsetY),
-                                                                          new Vector2(reckt.rect.Right + OffsetX, reckt.rect.Top + OffsetY),
-                                                                          new Vector2(reckt.rect.Right + OffsetX, reckt.rect.Bottom + OffsetY),
-                                                                          new Vector2(reckt.rect.Left + OffsetX, reckt.rect.Bottom + OffsetY)};
+                    List<Vector2> vts = new List<Vector2> { T(reckt.rect.Left, reckt.rect.Top, OffsetX, OffsetY),
+                                                                          T(reckt.rect.Right, reckt.rect.Top, OffsetX, OffsetY),
+                                                                          T(reckt.rect.Right, reckt.rect.Bottom, OffsetX, OffsetY),
+                                                                          T(reckt.rect.Left, reckt.rect.Bottom, OffsetX, OffsetY)};
 
                     Polyline2D reckl = new Polyline2D(vts, true);
                     dxfe.Entities.Add(reckl);
@@ -379,16 +391,16 @@ namespace Ixlavio.Bole
                                            || d.GPath.IsVisible(new PointF((float)aussLin.EndPoint.X, (float)aussLin.EndPoint.Y))) eins = false;
                         foreach (Line ln in xx)
                         {
-                          blo.Entities.Add(ln);
+                          blo.Entities.Add(TL(ln));
                         }
                       }
                       // The cut line is added whole only when no opening touched it.
-                      if (eins) blo.Entities.Add(aussLin);
+                      if (eins) blo.Entities.Add(TL(aussLin));
 
                     }
                     else
                     {
-                      Line dxfl = new Line(anf, end);
+                      Line dxfl = new Line(T(anf.X, anf.Y, 0, 0), T(end.X, end.Y, 0, 0));
                       blo.Entities.Add(dxfl);
                     }
                   }
@@ -402,13 +414,13 @@ namespace Ixlavio.Bole
                       // Begrenzung der Linie nur wenn der Mittelpunkt im darüber liegenden einschränkenden Rechteck ist
                       if (DrO.Einschr.GPath.IsVisible(b.MtlPktF))// da die Mtln.PKte im Linien-Teil immer im Bereich liegen
                       {
-                        Arc dxfa = new Arc(mtl, b.Radius, b.StartWi, enw);
+                        Arc dxfa = new Arc(T(mtl.X, mtl.Y, 0, 0), b.Radius, b.StartWi + dW, enw + dW);
                         blo.Entities.Add(dxfa);
                       }
                     }
                     else
                     {
-                      Arc dxfa = new Arc(mtl, b.Radius, b.StartWi, enw);
+                      Arc dxfa = new Arc(T(mtl.X, mtl.Y, 0, 0), b.Radius, b.StartWi + dW, enw + dW);
                       blo.Entities.Add(dxfa);
                     }
                   }
@@ -422,13 +434,13 @@ namespace Ixlavio.Bole
                       // inside the restricting path.
                       if (DrO.Einschr.GPath.IsVisible(k.MtlPktF))
                       {
-                        Circle dxfk = new Circle(mtl, k.Radius);
+                        Circle dxfk = new Circle(T(mtl.X, mtl.Y, 0, 0), k.Radius);
                         blo.Entities.Add(dxfk);
                       }
                     }
                     else
                     {
-                      Circle dxfk = new Circle(mtl, k.Radius);
+                      Circle dxfk = new Circle(T(mtl.X, mtl.Y, 0, 0), k.Radius);
                       blo.Entities.Add(dxfk);
                     }
                   }
@@ -449,13 +461,13 @@ namespace Ixlavio.Bole
                           DrO.Einschr.GPath.IsVisible(new PointF((float)vts[3].X, (float)vts[3].Y))   )
                       {
                         // Closed polyline through the four corners in order around the rectangle.
-                        Polyline2D reckl = new Polyline2D(vts, true);
+                        Polyline2D reckl = new Polyline2D(vts.Select(v => T(v.X, v.Y, 0, 0)), true);
                         blo.Entities.Add(reckl);
                       }
                     }
                     else
                     {
-                      Polyline2D reckl = new Polyline2D(vts, true);
+                      Polyline2D reckl = new Polyline2D(vts.Select(v => T(v.X, v.Y, 0, 0)), true);
                       blo.Entities.Add(reckl);
                     }
                   }
@@ -471,7 +483,7 @@ namespace Ixlavio.Bole
             if (DrO is HLGrPa.TextObj)
             {
               HLGrPa.TextObj tObj = DrO as HLGrPa.TextObj;
-              Vector2 pt = new Vector2(tObj.Px + OffsetX, tObj.Py + OffsetY);		// Einfügepunkt des Textes Einfügepunkt als Px u. Py ist linke, obere Ecke des Textes
+              Vector2 pt = T(tObj.Px, tObj.Py, OffsetX, OffsetY);		// Einfügepunkt des Textes Einfügepunkt als Px u. Py ist linke, obere Ecke des Textes
               MText txt = new MText(tObj.text, pt, tObj.font.Height);
               dxfe.Entities.Add(txt);
 
@@ -482,7 +494,7 @@ namespace Ixlavio.Bole
             {
               for (int d = 0; d < DrO.DO.Count; d++)
               {
-                AddDXFElem(dxfe, DrO.DO[d], OffsetX, OffsetY, regDXF);
+                AddDXFElem(dxfe, DrO.DO[d], OffsetX, OffsetY, regDXF, m);
               }
 
             }
@@ -882,8 +894,10 @@ namespace Ixlavio.Bole
         private void toolStrip_File_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
         {
           // Toolbar items take no focus, so the field being edited is validated first and its value
-          // is part of what gets saved or printed.
+          // is part of what gets saved or printed. Mono doesn't implement Validate(); moving the
+          // focus to the tree validates the field there.
           Validate();
+          ProjTreeView.Focus();
         }
 
         /// <summary>
