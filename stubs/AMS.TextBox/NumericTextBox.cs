@@ -1,7 +1,8 @@
 // Stand-in for the AMS.TextBox control library (not served): NumericTextBox with the members that
 // frm_main's designer code sets and the Double value frm_main reads and writes. The text is a number in
-// the current culture, after Prefix; typing is limited to such numbers, and on leaving the box (if needed)
-// and on setting Double the value is rounded to MaxDecimalPlaces, kept within RangeMin..RangeMax when Flags
+// the current culture, after Prefix; typing is limited to such numbers. Double reads back the value set
+// until the text is edited. On leaving the box (if needed) and on setting Double the text shows the value
+// rounded to MaxDecimalPlaces, kept within RangeMin..RangeMax when Flags
 // has bit 1 (frm_main sets it on sizes and loads, not on moments, beta and edge distances, whose handlers
 // check the value themselves) and shown with digit groups of DigitsInGroup (0 = none). MaxWholeDigits is
 // kept as given.
@@ -30,12 +31,14 @@ namespace AMS.TextBox
             get
             {
                 double wert;
+                if (Text == gesetztText) return gesetzt;
                 Lesen(out wert);
                 return wert;
             }
             set
             {
                 double wert = Begrenzt(value);
+                gesetzt = (Flags & 1) != 0 ? Math.Min(Math.Max(value, RangeMin), RangeMax) : value;
                 NumberFormatInfo nfi = (NumberFormatInfo)CultureInfo.CurrentCulture.NumberFormat.Clone();
                 string format = "0." + new string('#', MaxDecimalPlaces);
                 if (DigitsInGroup > 0)
@@ -44,8 +47,12 @@ namespace AMS.TextBox
                     format = "#," + format;
                 }
                 Text = Prefix + wert.ToString(format, nfi);
+                gesetztText = Text;
             }
         }
+
+        private double gesetzt;
+        private string gesetztText;
 
         protected override void OnKeyPress(KeyPressEventArgs e)
         {

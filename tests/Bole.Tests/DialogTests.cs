@@ -81,6 +81,9 @@ namespace Bole.Tests
 			Rufe(d, "b_OK_Click", d, EventArgs.Empty);
 			Assert.AreEqual(1.25, f.aktPos.ro_x, 1e-9);
 			Assert.AreEqual(16, d.dsy);
+			// leaving ρl, which shows √(ρx·ρy) rounded, unchanged keeps ρx and ρy
+			Rufe(f, "nTB_rol_Validated", null, EventArgs.Empty);
+			Assert.AreEqual(1.25, f.aktPos.ro_x, 1e-9);
 		}
 
 		[Test]
