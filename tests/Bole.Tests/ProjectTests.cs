@@ -80,6 +80,7 @@ namespace Bole.Tests
 			frm_main.reg.File_Path = "";                   // static settings back for the other fixtures
 			frm_main.reg.Datumdrucken = true;
 			frm_main.reg.AusgabePathes.dxfAusgabeAuto = false;
+			frm_main.reg.AenderAutomUebernehmen = false;
 			Assert.IsNull(unerwartet, "unexpected window");
 			Assert.AreEqual(antworten.Length, n, "windows answered");
 		}
@@ -197,6 +198,13 @@ namespace Bole.Tests
 			Assert.AreEqual(0, pos.Rows[1]["SortCol"]);
 			Assert.AreEqual(450, f.aktPos.h);
 
+			// "apply changes when switching the position": the edit goes into the project
+			frm_main.reg.AenderAutomUebernehmen = true;
+			f.aktPos.h = 460;
+			f.FormularAktualisieren(null);
+			f.ProjTreeView.SelectedNode = Positionen["P 1"];
+			Assert.AreEqual(460, pos.Rows[1]["h"]);
+
 			frm_main.reg.File_Path = Path.Combine(dir, "p.bole");
 			f.ProjTreeView.SelectedNode = Positionen["P 1"];   // the row read from the template
 			Antwort(DialogResult.OK);
@@ -242,6 +250,9 @@ namespace Bole.Tests
 			frm_main.reg.File_Path = datei;
 			frm_main.reg.Proj_schon_gesp = true;
 			f.Bounds = new System.Drawing.Rectangle(40, 30, 900, 700);
+			Antwort("P 2");                                // a second position, moved above the first
+			Klick("b_PosNeu");
+			Klick("tSB_nachOben");
 			Klick("englishToolStripMenuItem");
 			frm_main.reg.Datumdrucken = false;
 			frm_main.reg.AusgabePathes.dxfAusgabePfad = dir;
@@ -264,6 +275,7 @@ namespace Bole.Tests
 			Assert.IsFalse(frm_main.reg.Datumdrucken);
 			Assert.AreEqual(dir, frm_main.reg.AusgabePathes.dxfAusgabePfad);
 			Assert.AreEqual(datei, frm_main.reg.LastFiles.GibListePfade()[0]);
+			Assert.AreEqual("P 2", f.aktPos.Name);         // the last position, found by name, not by row
 		}
 	}
 }

@@ -528,7 +528,7 @@ namespace Ixlavio.Bole
 			tSCB_Norm.Items.AddRange(normen);
 
 			if (AktPosNrinDataTable >= 0 && AktPosNrinDataTable < ProjTreeView.Nodes["Positions"].Nodes.Count)
-				ProjTreeView.SelectedNode = ProjTreeView.Nodes["Positions"].Nodes[AktPosNrinDataTable];
+				ProjTreeView.SelectedNode = ProjTreeView.Nodes["Positions"].Nodes[Convert.ToString(Pos_Data_Table.Rows[AktPosNrinDataTable]["Name"])];
 
 			regForm.PosUebernommen = true;
 			regForm.ProjGespeichert = true;
@@ -1040,11 +1040,16 @@ namespace Ixlavio.Bole
 
 		/// <summary>
 		/// Laedt die im Projektbaum gewaehlte Position; der Projektknoten selbst traegt keine Daten.
+		/// Mit der Option "Änderungen beim Wechsel der Position automatisch übernehmen" wird die
+		/// verlassene Position vorher übernommen.
 		/// </summary>
 		private void ProjTreeView_AfterSelect(object sender, TreeViewEventArgs e)
 		{
 			if (e.Node != null && e.Node.Parent != null)
+			{
+				if (reg.AenderAutomUebernehmen && !regForm.PosUebernommen && e.Node.Name != aktPos.Name) Position_Uebern();
 				Position_Laden(e.Node.Name);
+			}
 		}
 
 		/// <summary>

@@ -843,9 +843,9 @@ namespace Ixlavio.Bole
                 this.Text = "Schöck BOLE:  " + reg.File_Path;
                 this.setProjTree();
 
-                // Selection is guarded because the row index may not match the rebuilt tree.
+                // The tree follows the sort order, not the rows: its node is found by the position's name.
                 if (AktPosNrinDataTable < this.ProjTreeView.Nodes["Positions"].Nodes.Count && AktPosNrinDataTable >= 0)
-                    this.ProjTreeView.SelectedNode = ProjTreeView.Nodes["Positions"].Nodes[AktPosNrinDataTable];
+                    this.ProjTreeView.SelectedNode = ProjTreeView.Nodes["Positions"].Nodes[aktPos.Name];
             }
         }
 
