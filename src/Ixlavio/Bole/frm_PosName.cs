@@ -102,7 +102,7 @@ namespace Ixlavio.Bole
 		{
 			if (Name == "" || !f_main.NamenCheck(Name))
 			{
-				l_Hinweis.Text = frm_main.spl[431] + "  '" + Name + "'  " + frm_main.spl[432] + "\n" + frm_main.spl[433];
+				l_Hinweis.Text = Name == "" ? frm_main.spl[434] : frm_main.spl[431] + "  '" + Name + "'  " + frm_main.spl[432] + "\n" + frm_main.spl[433];
 				return false;
 			}
 			NameResult = Name;

@@ -534,6 +534,8 @@ namespace Ixlavio.Bole
             // frm_project
             // 
             this.AutoScaleBaseSize = new Size(6, 15);
+            // a title from the start: Mono keeps the outer size when a title bar appears later
+            this.Text = "Eingabe : Projekt";
             this.ClientSize = new Size(534, 314);
             this.ControlBox = false;
             this.Controls.Add(this.tC_Opt);
