@@ -293,6 +293,7 @@ namespace Ixlavio.Bole
             m.Multiply(DrO.TransformMatrix);
             Func<double, double, double, double, Vector2> T = (x, y, ox, oy) =>
             {
+              if (m.IsIdentity) return new Vector2(x + ox, y + oy);
               PointF[] p = { new PointF((float)x, (float)y) };
               m.TransformPoints(p);
               return new Vector2(p[0].X + ox, p[0].Y + oy);
