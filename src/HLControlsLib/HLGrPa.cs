@@ -1414,8 +1414,10 @@ namespace HLControlsLib
                 }
                 set
                 {
+                    // The object's own pen is kept as its standard pen while another one is shown.
+                    if (_pen_type == PenType.stand_pen) _Stand_Pen = _pen;
                     _pen_type = value;
-                    GetPen(_pen_type);
+                    _pen = GetPen(_pen_type);
                 }
             }
 
@@ -1481,7 +1483,7 @@ namespace HLControlsLib
                 pen_type = PenType.stand_pen;
                 for (int i = 0; i < DO.Count; i++)
                 {
-                    DO[i]._selected = false;
+                    DO[i].Selected = false;
                 }
             }
 

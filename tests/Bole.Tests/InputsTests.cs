@@ -290,6 +290,7 @@ namespace Bole.Tests
 			Assert.AreEqual("X = " + (int)plan.Trans_PntToPktD(new System.Drawing.Point((int)p.X, (int)p.Y)).X, Feld<TextBox>("tB_grPaDr_X").Text);
 			typeof(Control).GetMethod("OnMouseClick", alle).Invoke(plan, new object[] { new MouseEventArgs(MouseButtons.Left, 1, (int)p.X, (int)p.Y, 0) });
 			Assert.AreEqual(0, f.grLeist.SelIndex);
+			Assert.AreEqual(System.Drawing.Color.Blue, f.grLeist.DO[0].DO[0].pen.Color);   // its contour in the selection pen
 		}
 	}
 }

@@ -505,7 +505,7 @@ namespace Ixlavio.Bole
 
         #region Button Eventroutinen
         #region Gr_Oeffnungen
-        private void tSB_Neu_Oeffn_Click(object sender, EventArgs e)
+        internal void tSB_Neu_Oeffn_Click(object sender, EventArgs e)
         {
             double dAbg = Math.Round(aktPos.dm, 5);					// gerundet aufs genaue Maß!
             double x = 0;
@@ -533,7 +533,7 @@ namespace Ixlavio.Bole
         {
 
             SelectObj(e.Location, e);
-            Refresh();
+            GrafPaDr.Refresh();
         }
         private void GrafPa_MouseUp(object sender, MouseEventArgs e)
         {
