@@ -132,14 +132,19 @@ namespace Bole.Tests
 		public void Druckmanager_druckt_ausgewaehlte_Positionen_nacheinander()
 		{
 			Rufe("b_PosUeb_Click");
-			Rufe("b_UebAls_Click");   // a calculated copy "P 1-1"
+			Rufe("b_UebAls_Click");   // a copy "P 1-1", calculated as element slab with the composite joint check
+			Feld<ComboBox>("coB_PlArt").SelectedIndex = 1;
+			Feld<CheckBox>("chB_VBNmit").Checked = true;
+			Rufe("bBerech_Click");
+			Rufe("b_PosUeb_Click");
+			f.ProjTreeView.SelectedNode = f.ProjTreeView.Nodes["Positions"].Nodes["P 1"];   // the flat slab is current
 			Rufe("b_Print_Preview_Click");
 			DruckManagerKnopf = "bAlleDruck_Click";
 			var pc = new PreviewPrintController();
 			Feld<PrintDocument>("prndoc").PrintController = pc;
-			Rufe("b_Print_Click");
-			Assert.AreEqual(4, pc.GetPreviewPageInfo().Length);
-			Assert.AreEqual(4, f.iPageNumber);   // the page count runs on over both positions
+			Rufe("b_Print_Click");   // the dialog's "all pages"
+			Assert.AreEqual(5, pc.GetPreviewPageInfo().Length);
+			Assert.AreEqual(5, f.iPageNumber);   // the page count runs on over both positions, page 3 of P 1-1 too
 			Assert.AreEqual("P 1-1", f.aktPos.Name);
 			Rufe("b_Print_Preview_Click");   // mono's print dialog left its controller on the document
 			CollectionAssert.AreEqual(new[] { "frm_PosName", "PrintPreviewDialog", "frm_DruckManager", "DialogForm", "PrintPreviewDialog" }, dialoge);

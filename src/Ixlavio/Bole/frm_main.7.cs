@@ -100,7 +100,9 @@ namespace Ixlavio.Bole {
             iPositionHasMorePages = false;
             PrintPositionPage(e);
             iPageNumber++;
-            if (iPositionHasMorePages && iPosPageNumber <= iEndPage) {
+            // With the dialog's "all pages" each position prints all of its pages; a chosen range
+            // ends each one at the range's last page.
+            if (iPositionHasMorePages && (prndlg.PrinterSettings.PrintRange == PrintRange.AllPages || iPosPageNumber <= iEndPage)) {
                 e.HasMorePages = true;
             } else if (regForm.MultiDruck && iPositionenZumDrucken.Count > 0) {
                 NaechstePositionLaden();
