@@ -92,6 +92,17 @@ namespace Bole.Tests
 		}
 
 		[Test]
+		public void Unbekannter_Positionsname_oeffnet_das_Fenster_ohne_Position()
+		{
+			Starte(new[] { projekt, "NOPE" }, f =>
+			{
+				Assert.IsNull(f.ProjTreeView.SelectedNode);
+				f.GrafPaDr.Refresh();   // the plan paints
+				f.Close();
+			});
+		}
+
+		[Test]
 		public void Parameterdatei_ohne_bole_ini_speichert_Projekt_und_PDF_und_schliesst()
 		{
 			Assume.That(PrinterSettings.InstalledPrinters.Cast<string>().Contains("PDF"), "needs the CUPS queue PDF");

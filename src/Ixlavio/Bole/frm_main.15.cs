@@ -244,7 +244,7 @@ namespace Ixlavio.Bole
             }
             private bool _mitVBN = false;
             private int _AnzStutz = 1;
-            private string _beschr;
+            private string _beschr = "";
             private bool _BettaAbfrZeigen = true;
             public double dxf_x = 0;
             public double dxf_y = 0;

@@ -529,6 +529,7 @@ namespace Ixlavio.Bole
 
 			if (AktPosNrinDataTable >= 0 && AktPosNrinDataTable < ProjTreeView.Nodes["Positions"].Nodes.Count)
 				ProjTreeView.SelectedNode = ProjTreeView.Nodes["Positions"].Nodes[Convert.ToString(Pos_Data_Table.Rows[AktPosNrinDataTable]["Name"])];
+			else FormularAktualisieren(null);
 
 			regForm.PosUebernommen = true;
 			regForm.ProjGespeichert = true;
