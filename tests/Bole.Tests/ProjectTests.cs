@@ -100,6 +100,8 @@ namespace Bole.Tests
 			Assert.AreEqual("P 2", f.aktPos.Name);
 			Assert.AreEqual(777, f.aktPos.h);
 			Assert.IsFalse(frm_main.reg.Proj_schon_gesp);  // the next save asks for a name
+			Klick("beendenToolStripMenuItem");             // nothing edited since: no question
+			Assert.IsTrue(f.IsDisposed);
 		}
 
 		[Test]
@@ -144,7 +146,7 @@ namespace Bole.Tests
 			Feld<ToolStripMenuItem>("dateiToolStripMenuItem").ShowDropDown();
 			Assert.AreEqual("Decke 1", Feld<ToolStripMenuItem>("tSMI_File0").Text);
 			Assert.IsTrue(Feld<ToolStripMenuItem>("tSMI_File0").Available);
-			Antwort(DialogResult.No);                      // the new project is not saved
+			Antwort(DialogResult.Yes);                     // unchanged new project: "really open another?"
 			Klick("tSMI_File0");
 			Assert.AreEqual(2, Positionen.Count);
 			Assert.IsTrue(f.regForm.ProjGespeichert);     // the opened project has no changes
@@ -204,6 +206,8 @@ namespace Bole.Tests
 			f.FormularAktualisieren(null);
 			f.ProjTreeView.SelectedNode = Positionen["P 1"];
 			Assert.AreEqual(460, pos.Rows[1]["h"]);
+			Assert.AreEqual("P 1", f.aktPos.Name);         // the selection loads the position
+			Assert.IsTrue(f.regForm.PosUebernommen);       // loading is no edit
 
 			frm_main.reg.File_Path = Path.Combine(dir, "p.bole");
 			f.ProjTreeView.SelectedNode = Positionen["P 1"];   // the row read from the template

@@ -812,9 +812,12 @@ namespace Ixlavio.Bole
                 // erste Position wird geladen
                 AktPosNrinDataTable = 0;
                 this.ProjTreeView.SelectedNode = ProjTreeView.Nodes["Positions"].Nodes[0];
+                // Part of loading the new project: the position stays applied and the project saved.
+                BeimPositionLaden = true;
                 aktPos.Norm = norm;
                 chB_Beta_Auto.Checked = true;
                 FormularAktualisieren(null);
+                BeimPositionLaden = false;
                 // Counter only numbers untitled projects in the window title.
                 NextProjNr++;
                 // Forces the next save to ask for a file name.
