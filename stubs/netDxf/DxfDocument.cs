@@ -1,6 +1,6 @@
 // Stand-in for the netDxf library (not served): DxfDocument as frm_main.DXF_Exp uses it. Save writes an
 // ASCII DXF of version R12 (AC1009, code page 1252): VPORT *ACTIVE, layer "0" plus the added layers (a repeated name
-// counts once), the blocks and the entities, each on its layer ("0" when none is set).
+// counts once), the blocks and the entities, each on its layer ("0" when none is set); false when the file can't be written.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -20,7 +20,10 @@ namespace netDxf
 
         public bool Save(string file)
         {
-            using (StreamWriter w = new StreamWriter(file, false, System.Text.Encoding.GetEncoding(1252)))
+            StreamWriter w;
+            try { w = new StreamWriter(file, false, System.Text.Encoding.GetEncoding(1252)); }
+            catch (Exception e) when (e is IOException || e is UnauthorizedAccessException) { return false; }   // the file can't be written
+            using (w)
             {
                 Paar(w, 0, "SECTION"); Paar(w, 2, "HEADER");
                 Paar(w, 9, "$ACADVER"); Paar(w, 1, "AC1009"); Paar(w, 9, "$DWGCODEPAGE"); Paar(w, 3, "ANSI_1252");

@@ -247,18 +247,14 @@ namespace Ixlavio.Bole
 
 		/// <summary>
 		/// Neue Öffnung mit Seitenlänge bzw. Durchmesser d auf der y-Achse außerhalb des
-		/// kritischen Rundschnitts, wie beim direkten Einfügen im Hauptformular.
+		/// kritischen Rundschnitts, eingefügt durch die Einfügen-Knöpfe des Hauptformulars; sie
+		/// wird die gewählte.
 		/// </summary>
 		private void b_Neu_Click(object sender, EventArgs e)
 		{
-			Posit P = f_main.aktPos;
-			double dAbg = Math.Round(P.dm, 5);
-			double y = P.St_b / 2 + P.DN.Abst_Ucr + dAbg / 2;
-			FendeTix.Vektor v = new FendeTix.Vektor(0, y);
-			if (sender == b_NeuReck) P.Oeffn.Add(new Oeffn_Reck(P, v, dAbg, dAbg));
-			else P.Oeffn.Add(new Oeffn_Rund(P, v, dAbg));
-			frm_main.reg.OffnSelIndex = P.Oeffn.Count - 1;
-			Aktualisieren();
+			frm_main.reg.OffnSelIndex = f_main.aktPos.Oeffn.Count;
+			f_main.ErgebnLosch();
+			f_main.tSB_Neu_Oeffn_Click(sender == b_NeuReck ? f_main.tSB_NeuReck : f_main.tSB_NeuRund, e);
 			ListeFuellen();
 		}
 

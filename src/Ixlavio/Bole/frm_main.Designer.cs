@@ -1467,8 +1467,8 @@ namespace Ixlavio.Bole
         private System.Windows.Forms.ToolStripButton b_Save_pdf;
         private System.Windows.Forms.ToolStripButton b_Save_mit_pdf;
         private System.Windows.Forms.ToolStripMenuItem projektSpeichernToolStripMenuItem;
-        private System.Windows.Forms.ToolStripButton tSB_NeuRund;
-        private System.Windows.Forms.ToolStripButton tSB_NeuReck;
+        internal System.Windows.Forms.ToolStripButton tSB_NeuRund;
+        internal System.Windows.Forms.ToolStripButton tSB_NeuReck;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator4;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
         private System.Windows.Forms.ToolStripButton b_PosBestae;
