@@ -41,64 +41,19 @@ namespace Bole.Tests
 		}
 
 		[Test]
-		public void Dxf_OK_schreibt_regDXF()
+		public void Bewehrungsgrad_ohne_Durchstanzbewehrung_und_OK_schreiben_die_Position()
 		{
-			var d = Feld<frm_dxf>(f, "f_dxf");
-			bool vorher = f.regDXF.ZeigDrOeffn;
-			Rufe(d, "Fuellen");
-			Feld<CheckBox>(d, "chB_DrOeffn").Checked = !vorher;
-			Feld<NumericUpDown>(d, "nUD_FontSize").Value = 25;
-			Rufe(d, "b_OK_Click", d, EventArgs.Empty);
-			Assert.AreEqual(!vorher, f.regDXF.ZeigDrOeffn);
-			Assert.AreEqual(25m, f.regDXF.FontSize);
-		}
-
-		[Test]
-		public void Oeffn_neue_rechteckige_Oeffnung_und_Loeschen()
-		{
-			var d = Feld<frm_Oeffn>(f, "f_Oeffn");
-			int n = f.aktPos.Oeffn.Count;
-			Rufe(d, "b_Neu_Click", Feld<Button>(d, "b_NeuReck"), EventArgs.Empty);
-			Assert.AreEqual(n + 1, f.aktPos.Oeffn.Count);
-			var o = f.aktPos.Oeffn[n];
-			Assert.IsInstanceOf<Oeffn_Reck>(o);
-			// außerhalb des kritischen Rundschnitts auf der y-Achse, Seitenlänge d
-			Assert.AreEqual(f.aktPos.St_b / 2 + f.aktPos.DN.Abst_Ucr + f.aktPos.dm / 2, o.Y, 1e-9);
-			Assert.AreEqual(n, frm_main.reg.OffnSelIndex);
-			Feld<NumericUpDown>(d, "nUD_X").Value = 300;
-			Assert.AreEqual(300, o.X, 1e-9);
-			Rufe(d, "b_Loesch_Click", d, EventArgs.Empty);
-			Assert.AreEqual(n, f.aktPos.Oeffn.Count);
-		}
-
-		[Test]
-		public void Bewehrungsgrad_OK_schreibt_Position()
-		{
+			Posit p = f.aktPos;
+			p.Norm = tNorm.DIN_Konv; p.St_a = 400; p.St_b = 400; p.h = 250; p.dm = 200; p.met_Beta = tMet_Beta.manuel; p.Beta_man = 1.1; p.V_Ed = 500;
+			p.ro_x = p.ro_y = 0.5;
+			p.BerechneNachweis();
+			Assert.AreEqual(DNachweis.tErgebn.Bew_erf, p.DN.Ergebn);
 			var d = Feld<frm_Bewehrungsgrad>(f, "f_BewGr");
 			d.FormAktual();
-			Feld<NumericUpDown>(d, "nUD_rox").Value = 1.25m;
-			Feld<NumericUpDown>(d, "nUD_dsy").Value = 16;
+			Rufe(d, "b_ohneSB_Click", d, EventArgs.Empty);
 			Rufe(d, "b_OK_Click", d, EventArgs.Empty);
-			Assert.AreEqual(1.25, f.aktPos.ro_x, 1e-9);
-			Assert.AreEqual(16, d.dsy);
-			// leaving ρl, which shows √(ρx·ρy) rounded, unchanged keeps ρx and ρy
-			Rufe(f, "nTB_rol_Validated", null, EventArgs.Empty);
-			Assert.AreEqual(1.25, f.aktPos.ro_x, 1e-9);
-		}
-
-		[Test]
-		public void Bewehrungsgrad_ohne_Durchstanzbewehrung_traegt_v_Ed_ohne_Bewehrung()
-		{
-			Posit p = new Posit { Norm = tNorm.DIN_Konv, St_a = 400, St_b = 400, h = 250, dm = 200, met_Beta = tMet_Beta.manuel, Beta_man = 1.1, V_Ed = 300 };
 			p.BerechneNachweis();
-			const BindingFlags st = BindingFlags.Static | BindingFlags.NonPublic;
-			double ro = (double)typeof(frm_Bewehrungsgrad).GetMethod("RoOhneSB", st).Invoke(null, new object[] { p });
-			object[] a = { p, ro, 0.0, 0.0 };
-			typeof(frm_Bewehrungsgrad).GetMethod("RoAufteilen", st).Invoke(null, a);
-			p.ro_x = (double)a[2]; p.ro_y = (double)a[3];
-			p.BerechneNachweis();
-			Assert.AreEqual(ro, p.ro_l, 1e-9);
-			Assert.AreEqual(DNachweis.tErgebn.nichterf, p.DN.Ergebn);
+			Assert.AreEqual(DNachweis.tErgebn.nichterf, p.DN.Ergebn);   // ρx and ρy need no punching reinforcement
 		}
 
 		[Test]

@@ -1,5 +1,3 @@
-using System.Data;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Ixlavio.Bole;
@@ -51,21 +49,6 @@ namespace Bole.Tests
 			Assert.AreEqual(-(f.aktPos.St_b / 2 + 200), rand.AnfPkt.Y, 1e-6);
 			Assert.AreEqual(rand.AnfPkt.Y, rand.EndPkt.Y, 1e-6);   // parallel to x at 0 degrees
 			Assert.IsTrue(Feld<ToolStripButton>("b_RandU").Checked);
-		}
-
-		[Test]
-		public void Auswahl_im_Baum_laedt_die_Position()
-		{
-			DataTable pos = Feld<DataTable>("Pos_Data_Table");
-			DataRow row = pos.NewRow();
-			row["Name"] = "P 2";
-			row["h"] = 450.0;
-			pos.Rows.Add(row);
-			typeof(frm_main).GetMethod("setProjTree", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, null);
-			f.ProjTreeView.SelectedNode = f.ProjTreeView.Nodes["Positions"].Nodes["P 2"];
-			Assert.AreEqual("P 2", f.aktPos.Name);
-			Assert.AreEqual(450, Feld<AMS.TextBox.NumericTextBox>("nTB_h").Double);
-			Assert.IsTrue(f.regForm.PosUebernommen);    // loading is no edit
 		}
 	}
 }

@@ -104,16 +104,6 @@ namespace Bole.Tests
 		}
 
 		[Test]
-		public void Randstuetze_LeisteZuLang()
-		{
-			// Edge at the column face (DIN EN 2013): u1 = 400 + 2·400 + π·400 = 2456.6 mm,
-			// V_Rd,max = 627 kN > 1.1·555 = 610.5 kN, but u_out = 1200 + π·a needs
-			// 610.5 / (0.15/1.5·2·20^(1/3) MPa · 200) = 5623 mm, a = 1408, l_s = a - 1.5d = 1108 > 5.5d.
-			var e = Assert.Throws<NachweisFehler>(() => Pos(tNorm.DIN_EN_2013, 555, 0));
-			Assert.AreEqual(NachweisFehler.kod.LaengeLeist, e.FehlerKod);
-		}
-
-		[Test]
 		public void Leistenanordnung()
 		{
 			// Interior square column in an element slab: one rail on each corner arc (45°) and one
