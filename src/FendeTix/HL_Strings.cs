@@ -19,6 +19,7 @@ namespace FendeTix
             DateiName = DateiName.Replace("<", z);
             DateiName = DateiName.Replace(">", z);
             DateiName = DateiName.Replace("|", z);
+            DateiName = DateiName.Replace("\"", z);
             return DateiName;
         }
 
