@@ -196,7 +196,7 @@ namespace FendeTix
         }
 
         public static System.Drawing.Drawing2D.Matrix ZoomMatrix(double scaleX, double scaleY, PunktD MtlPkt) {
-            System.Drawing.Drawing2D.MatrixOrder TransOrder = System.Drawing.Drawing2D.MatrixOrder.Prepend;
+            System.Drawing.Drawing2D.MatrixOrder TransOrder = System.Drawing.Drawing2D.MatrixOrder.Append;
             return HLGrafMatrix.ZoomMatrix(scaleX, scaleY, MtlPkt, TransOrder);
         }
         public static System.Drawing.Drawing2D.Matrix ZoomMatrix(double scale, PunktD MtlPkt, System.Drawing.Drawing2D.MatrixOrder TransOrder) {
