@@ -200,7 +200,7 @@ namespace Ixlavio.Bole.Nachweis
                         break;
                     }
                 }
-                Linie el2 = new Linie(this, An_SP_Knick[i], end2);
+                Linie el2 = new Linie(this, An_SP_Knick[index_x], end2);
                 An_ru_el.Add(el2);
             }
             // If the outline is one arc whose start and end angles agree to 3 decimals, it is a
@@ -344,6 +344,10 @@ namespace Ixlavio.Bole.Nachweis
                     (An_ru_el[i] as Bogen).erl_wi_gr = angl_gr_index;
                     An_ru_el[i].CAbst = Abst_C;
                     angl_gr_index++;
+                    if (weiterSuchen && angl_gr_index > 5)
+                    {
+                        throw new NachweisFehler(NachweisFehler.kod.AnzLeist);
+                    }
                 }
                 while (weiterSuchen);
                 DAbst_istMasg = (flag || DAbst_istMasg);
