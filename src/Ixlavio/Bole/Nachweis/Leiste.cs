@@ -151,7 +151,7 @@ namespace Ixlavio.Bole.Nachweis
 			}
 			// Ua_Pkt lies Abst_Bolz_Ua beyond End_Bolz_Pkt along Vekt, which puts it on the edge
 			// itself; e.g. Ls 300 and Abst_Bolz_Ua 50 give 350 from AnfPkt.
-			var laengeU = this.U_Linie.An.DN.Pos.Bole.Ls + this.U_Linie.An.DN.Pos.Abst_Bolz_Ua;
+			var laengeU = bole.Ls + this.U_Linie.An.DN.Pos.Abst_Bolz_Ua;
 			var einVekt_U = Vekt_Multip(Vekt, laengeU / bole.Ls);
 			Ua_Pkt = Vekt_Addit(AnfPkt.ToVektor(), einVekt_U).ToPunktD();
 			NrReihAnf = 0;
