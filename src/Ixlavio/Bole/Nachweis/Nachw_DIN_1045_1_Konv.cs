@@ -171,7 +171,7 @@ namespace Ixlavio.Bole.Nachweis
 
         private double get_erf_ro(double erf_vrd)
         {
-            return Math.Pow(erf_vrd / (0.14 * _kappa * Pos.dm), 3) / Pos.AktBeton.f_ck;
+            return Math.Pow((erf_vrd / Pos.dm + 0.12 * Pos.Sigma_cd) / (0.14 * _kappa), 3) / Pos.AktBeton.f_ck;
         }
 
         private double getMinBew()
