@@ -148,7 +148,7 @@ namespace Ixlavio.Bole.Nachweis
                         case tMet_Beta.genau:
                             return brVGenau;
                         case tMet_Beta.faktoren:
-                            return 1.05;
+                            return brVFaktor;
                         default:
                             return Pos.BetRedCalc ? brVFaktor : Pos.Beta;
                     }
