@@ -45,8 +45,8 @@ namespace Ixlavio.Bole.Nachweis {
 				return FendeTix.HL_Math.min(0.5 * Pos.AktBeton.f_cd/ Pos.AktStahl.f_yd, 0.02)*100;
 			}
 		}
-		public override double rox_min { get { return FendeTix.HL_Math.max(0.26 * Pos.AktBeton.f_ctm / Pos.AktStahl.f_yk, 0.13, base.rox_min); } }
-		public override double roy_min { get { return FendeTix.HL_Math.max(0.26 * Pos.AktBeton.f_ctm / Pos.AktStahl.f_yk, 0.13, base.roy_min); } }
+		public override double rox_min { get { return FendeTix.HL_Math.max(0.26 * Pos.AktBeton.f_ctm / Pos.AktStahl.f_yk * 100, 0.13, base.rox_min); } }
+		public override double roy_min { get { return FendeTix.HL_Math.max(0.26 * Pos.AktBeton.f_ctm / Pos.AktStahl.f_yk * 100, 0.13, base.roy_min); } }
 
 		/// <summary>
 		/// Precondition: Pos.Bole.Ls must be set. Resets Min_Ls to 0 first; the result is never
@@ -495,7 +495,7 @@ namespace Ixlavio.Bole.Nachweis {
 			this.U_out = new U_kr(Pos, AbstUa);
 			Formula deltVEdBodPress = gib_delt_V_Ed_BodPress(Pos, AbstUa, this.kuerzesterRundschnOut );
             this.V_Ed_out = calc_VEd_outFund(Beta_Red, Pos.V_Ed, deltVEdBodPress);
-            V_Rd_c_out = calc_VRd_c_out( v_Rd_c_out, Pos.dm, U_out.Laenge_netto * 1e-6);
+            V_Rd_c_out = calc_VRd_c_out( v_Rd_c_out, Pos.dm, ( this.kuerzesterRundschnOut ? U_out.Laenge_netto : U_out.Laenge_Uo_netto ) * 1e-6);
 		}
 
 		private void BerNachweisDecke_Crit() {
