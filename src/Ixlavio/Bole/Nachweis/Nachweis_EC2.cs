@@ -43,7 +43,7 @@ namespace Ixlavio.Bole.Nachweis
         {
             get
             {
-                return HL_Math.max(0.26 * Pos.AktBeton.f_ctm / Pos.AktStahl.f_yk, 0.13, base.rox_min);
+                return HL_Math.max(0.26 * Pos.AktBeton.f_ctm / Pos.AktStahl.f_yk * 100, 0.13, base.rox_min);
             }
         }
 
@@ -51,7 +51,7 @@ namespace Ixlavio.Bole.Nachweis
         {
             get
             {
-                return HL_Math.max(0.26 * Pos.AktBeton.f_ctm / Pos.AktStahl.f_yk, 0.13, base.roy_min);
+                return HL_Math.max(0.26 * Pos.AktBeton.f_ctm / Pos.AktStahl.f_yk * 100, 0.13, base.roy_min);
             }
         }
 
@@ -436,14 +436,14 @@ namespace Ixlavio.Bole.Nachweis
         {
             get
             {
-                return HL_Math.max(0.26 * Pos.AktBeton.f_ctm / Pos.AktStahl.f_yk, 0.13, base.rox_min);
+                return HL_Math.max(0.26 * Pos.AktBeton.f_ctm / Pos.AktStahl.f_yk * 100, 0.13, base.rox_min);
             }
         }
         public override double roy_min
         {
             get
             {
-                return HL_Math.max(0.26 * Pos.AktBeton.f_ctm / Pos.AktStahl.f_yk, 0.13, base.roy_min);
+                return HL_Math.max(0.26 * Pos.AktBeton.f_ctm / Pos.AktStahl.f_yk * 100, 0.13, base.roy_min);
             }
         }
         public override double Abst_Ucr
@@ -669,11 +669,10 @@ namespace Ixlavio.Bole.Nachweis
             {
                 b = HL_Math.max(1.0, 1.17 * Pos.Beta / (1 + 0.2 * ls / Pos.dm));
             }
-            // The reduced factor b and its switch normB are worked out, but the returned value is
-            // always Pos.Beta, so every caller gets the plain load-increase factor whatever the
-            // rail length or BetRedCalc.
+            // The reduced factor b is returned when BetRedCalc is set; otherwise callers get the
+            // plain load-increase factor Pos.Beta.
             double normB = Pos.BetRedCalc ? b : Pos.Beta;
-            return Pos.Beta;
+            return normB;
         }
         protected virtual double setkappa_a(double ls)
         {
