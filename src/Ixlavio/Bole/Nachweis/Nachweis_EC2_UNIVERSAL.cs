@@ -71,14 +71,14 @@ namespace Ixlavio.Bole.Nachweis
             get
             {
                 // The result is the largest of the f_ctm-based minimum, 0.13 and the base minimum.
-                return HL_Math.max(0.26 * Pos.AktBeton.f_ctm / Pos.AktStahl.f_yk, 0.13, base.rox_min);
+                return HL_Math.max(0.26 * Pos.AktBeton.f_ctm / Pos.AktStahl.f_yk * 100, 0.13, base.rox_min);
             }
         }
         public override double roy_min
         {
             get
             {
-                return HL_Math.max(0.26 * Pos.AktBeton.f_ctm / Pos.AktStahl.f_yk, 0.13, base.roy_min);
+                return HL_Math.max(0.26 * Pos.AktBeton.f_ctm / Pos.AktStahl.f_yk * 100, 0.13, base.roy_min);
             }
         }
         public override double Abst_Ucr
@@ -859,7 +859,7 @@ namespace Ixlavio.Bole.Nachweis
             U_out = new U_kr(Pos, U_out_dist);
 
             V_Ed_out = Nachweis_EC2_UNIVERSAL.calc_VEd_outFund(Beta_Red, Pos.V_Ed, delt_V_Ed_BodPress_Out);
-            V_Rd_c_out = Nachweis_EC2_UNIVERSAL.calc_VRd_c_out(v_Rd_c_out, Pos.dm, U_out.Laenge_netto * 0.000001);
+            V_Rd_c_out = Nachweis_EC2_UNIVERSAL.calc_VRd_c_out(v_Rd_c_out, Pos.dm, (kuerzesterRundschnOut ? U_out.Laenge_netto : U_out.Laenge_Uo_netto) * 0.000001);
 
             // Only when zone D holds studs. AbstKette is indexed by stud number, so the index
             // AnzBolz_BereichC gives the distance of the first stud beyond zone C.
