@@ -762,8 +762,6 @@ namespace Ixlavio.Bole.Nachweis
         /// <returns></returns>
         public static ParameterNormen BDS_ETA()
         {
-            // Unlike every other set, this one does not assign the three foundation CRdc values
-            // for λ < 2, so they keep the ParameterNormen default instead of 0.15, 0.15 and 0.18.
             ParameterNormen BDS_ETA = new ParameterNormen()
             {
                 Name = "БДС EN EC2:2005 + NA:2015 + ETA",
@@ -782,6 +780,9 @@ namespace Ixlavio.Bole.Nachweis
                 All_Stahlklasse = "B500",
                 All_max_u0 = 12,
                 Decke_Abmind_CRdc_u0_kl_4d_Innenst = false,
+                Fund_CRdc_Lamb_kl_2 = 0.15,
+                Fund_CRdc_FuerMax_Lamb_kl_2 = 0.15,
+                Fund_CRdc_a_Lamb_kl_2 = 0.18,
                 Fund_CRdc_Lamb_gr_2 = 0.18,
                 Fund_CRdc_FuerMax_Lamb_gr_2 = 0.18,
                 Fund_CRdc_a_Lamb_gr_2 = 0.18,
