@@ -1551,6 +1551,8 @@ namespace Ixlavio.Bole.Nachweis
             // For EF this stores a derived value that the copy ignores, because the copy again
             // computes it from V_Ed and the footing size.
             p.BodenPress = BodenPress;
+            p.Fund_X = Fund_X;
+            p.Fund_Y = Fund_Y;
 
             p.fck_man = fck_man;
             p.f_yk_man = f_yk_man;
