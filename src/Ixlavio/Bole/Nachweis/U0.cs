@@ -63,7 +63,11 @@ namespace Ixlavio.Bole.Nachweis
 				}
 				else if ((sp2.typ == Posit.Pkt_St.PSt_Typ.ZP))
 				{
-					// NIX
+					// nur Bereichsmarke übernehmen
+					if (sp1.typ == Posit.Pkt_St.PSt_Typ.SPA)
+						sp = false;
+					if (sp1.typ == Posit.Pkt_St.PSt_Typ.SPE)
+						sp = true;
 					continue;
 				}
 				#endregion
