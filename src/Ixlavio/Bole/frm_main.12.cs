@@ -197,6 +197,7 @@ namespace Ixlavio.Bole
                                 (int)(BildBr - 20), (int)(BildHö - 85 - 40));
 
                 GmGr.Dispose();
+                Gm01.Dispose();
                 string strFileFs = myFile1 + "(2)" + strazwint;
                 Metafile Gm02 = new Metafile(strFileFs, DDiC, EmfType.EmfPlusOnly);
                 Graphics GmGrSchn = Graphics.FromImage(Gm02);
@@ -206,6 +207,7 @@ namespace Ixlavio.Bole
                 (int)(BildBr - 20), (int)(BildHö - 85 - 40));
 
                 GmGrSchn.Dispose();
+                Gm02.Dispose();
 
                 if (iPosPageNumber == 3)
                 {
@@ -217,6 +219,7 @@ namespace Ixlavio.Bole
                     druck03_VBN(GmGrVBN, (int)(BildX + 10), (int)(BildY + 78 + 10),
                                          (int)(BildBr - 20), (int)(BildHö - 85 - 40));
                     GmGrVBN.Dispose();
+                    Gm03.Dispose();
                 }
 
                 Grfx.ReleaseHdc(DDiC);
