@@ -332,9 +332,9 @@ namespace Ixlavio.Bole
 
 			Pen P;
 			DrawObj.DefaultPen = new Pen(Color.DarkOrange, 1.5f);
-			// Active openings are added first in orange and inactive ones after in gray. The index
-			// in grOeffn.DO therefore matches aktPos.Oeffn only when the active openings come
-			// before the inactive ones.
+			// Active openings are added first in orange and inactive ones after in gray. Each
+			// inactive one is inserted at its own list position, so the index in grOeffn.DO
+			// matches aktPos.Oeffn.
 			for (int i = 0; i < aktPos.Oeffn.Count; i++)
 			{
 				if (aktPos.Oeffn[i].Aktiv)
@@ -349,7 +349,7 @@ namespace Ixlavio.Bole
 			{
 				if (!aktPos.Oeffn[i].Aktiv)
 				{
-					grOeffn.DO.Add(_ZeichneOeffn(aktPos.Oeffn[i]));
+					grOeffn.DO.Insert(i, _ZeichneOeffn(aktPos.Oeffn[i]));
 				}
 			}
 			P = new Pen(Color.Orange, 1f);
