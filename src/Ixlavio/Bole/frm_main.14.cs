@@ -106,6 +106,7 @@ namespace Ixlavio.Bole
             // punktweise Spiegelung
             FendeTix.PunktD pp8 = p8.Mirror(UPkt, hp);
             FendeTix.PunktD pp6 = p6.Mirror(UPkt, hp);
+            FendeTix.PunktD pp4 = p4.Mirror(UPkt, hp);
             FendeTix.PunktD pp3 = p3.Mirror(UPkt, hp);
             FendeTix.PunktD pp2 = p2.Mirror(UPkt, hp);
             FendeTix.PunktD pp7 = p7.Mirror(UPkt, hp);
@@ -125,7 +126,9 @@ namespace Ixlavio.Bole
             grBolz.AddElem(L);
             L = new HLControlsLib.HLGrPa.Linie(pp8, pp6);
             grBolz.AddElem(L);
-            L = new HLControlsLib.HLGrPa.Linie(pp6, pp3);
+            L = new HLControlsLib.HLGrPa.Linie(pp6, pp4);
+            grBolz.AddElem(L);
+            L = new HLControlsLib.HLGrPa.Linie(pp4, pp3);
             grBolz.AddElem(L);
             L = new HLControlsLib.HLGrPa.Linie(pp3, pp2);
             grBolz.AddElem(L);
