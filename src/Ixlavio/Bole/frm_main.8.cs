@@ -361,7 +361,7 @@ namespace Ixlavio.Bole
         }
 
         /// <summary>
-        /// In the nichterf case here, the rail line is always written, whatever mitBOLE is.
+        /// In the nichterf case here, the rail line is written only when mitBOLE is set.
         /// </summary>
         private void Ergebnisse_PN()
         {
@@ -394,11 +394,14 @@ namespace Ixlavio.Bole
                     TabPagesVBNVisble = true;
                     TabConErg.SelectTab(tP_Drauf);
                     array[0] = spl[167];
-                    array[1] = aktPos.LeistenLang.Count + "x " + aktPos.Bole.BezeichnungLeiste;
-                    if (BoleistBestVBN)
+                    if (regPos.mitBOLE)
                     {
-                        Array.Resize(ref array, 3);
-                        array[2] = spl[277];
+                        array[1] = aktPos.LeistenLang.Count + "x " + aktPos.Bole.BezeichnungLeiste;
+                        if (BoleistBestVBN)
+                        {
+                            Array.Resize(ref array, 3);
+                            array[2] = spl[277];
+                        }
                     }
                     break;
 
