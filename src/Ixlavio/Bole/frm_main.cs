@@ -63,6 +63,7 @@ namespace Ixlavio.Bole
 							{
 								DefDatenSet.Tables["Positions"].Rows[0]["Norm"]
 									= pos.Norm;
+								DefDatenSet.WriteXml(reg.DefaultFilePath);
 							}
 						}
 				}
