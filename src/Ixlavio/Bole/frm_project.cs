@@ -424,6 +424,7 @@ namespace Ixlavio.Bole
             this.tBtif.Name = "tBtif";
             this.tBtif.Size = new Size(465, 22);
             this.tBtif.TabIndex = 1;
+            this.tBtif.Validated += new EventHandler(this.tBtif_Validated);
             // 
             // chBtiff
             // 
@@ -466,6 +467,7 @@ namespace Ixlavio.Bole
             this.tBemf.Name = "tBemf";
             this.tBemf.Size = new Size(465, 22);
             this.tBemf.TabIndex = 1;
+            this.tBemf.Validated += new EventHandler(this.tBemf_Validated);
             // 
             // chBemf
             // 
@@ -802,6 +804,16 @@ namespace Ixlavio.Bole
         private void tBdxf_Validated(object sender, EventArgs e)
         {
             frm_main.reg.AusgabePathes.dxfAusgabePfad = tBdxf.Text;
+        }
+
+        private void tBemf_Validated(object sender, EventArgs e)
+        {
+            frm_main.reg.AusgabePathes.emfAusgabePfad = tBemf.Text;
+        }
+
+        private void tBtif_Validated(object sender, EventArgs e)
+        {
+            frm_main.reg.AusgabePathes.tiffAusgabePfad = tBtif.Text;
         }
 
         /// <summary>
