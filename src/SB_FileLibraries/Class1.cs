@@ -319,7 +319,7 @@ namespace SB_FileLibraries
                 FileStream fs = new FileStream(Path, FileMode.Create, FileAccess.ReadWrite);
                 if (file != null)
                     fs.Write(file, 0, file.Length);
-                fs.Close();
+                fs.Position = 0;
                 return fs;
             }
 
