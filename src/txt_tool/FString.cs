@@ -216,7 +216,10 @@ namespace txt_tool
 								break;
 							}
 						}
-						_TextWidth = x2 - x;
+						if (i == 1)
+						{
+							_TextWidth = x2 - x;
+						}
 						flag = true;
 					}
 				}
