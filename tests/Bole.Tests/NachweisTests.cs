@@ -45,6 +45,9 @@ namespace Bole.Tests
 			Assert.AreEqual(DNachweis.tErgebn.Bew_erf, dn.Ergebn);
 			// A_s,erf = β·V_Ed·η/(f_yk/γs), η = 1 for d ≤ 200: 550 kN / 434.8 N/mm² = 1265 mm²
 			Assert.AreEqual(550e3 / (500 / 1.15), dn.As_erf_crit, 1e-6);
+			// the DIN 1045-1 counterpart is worked out on a copy: a footing 1.5 × 1.5 m keeps its soil pressure
+			Posit f = new Posit { Norm = tNorm.DIN_BOLE, PlattenArt = tPlatte.EF, V_Ed = 500, Fund_X = 1500, Fund_Y = 1500 };
+			Assert.AreEqual(500 / 2.25, f.Kopie().BodenPress, 1e-6);
 		}
 
 		[Test]
@@ -55,6 +58,10 @@ namespace Bole.Tests
 			Assert.AreEqual(550 / u2d * 1000, dn.v_Ed_kr, 1e-6);
 			Assert.AreEqual(0.12 * 2 * f13 * 200, dn.v_Rd_c, 1e-6);
 			Assert.AreEqual(DNachweis.tErgebn.Bew_erf, dn.Ergebn);
+			// ρ,min in % = max(26·f_ctm/f_yk, 0.13, from V_Ed): C50/60 gives 26·4.1/500 = 0.213 %
+			Posit p = Pos(tNorm.EC2, 100);
+			p.fck_man = 50;
+			Assert.AreEqual(26 * 4.1 / 500, p.rox_min, 1e-9);
 		}
 
 		[Test]
@@ -64,6 +71,11 @@ namespace Bole.Tests
 			Assert.AreEqual(DNachweis.tErgebn.Bew_erf, dn.Ergebn);
 			// the outer perimeter keeps v_Rd,c of EC2 (κ_a = 1: set by hand, the default): 0.12·2·20^(1/3)·200 = 130.3 kN/m
 			Assert.AreEqual(0.12 * 2 * f13 * 200, dn.v_Rd_ct_a, 1e-6);
+			// with the reduction switched on, β_red = max(1.05, 1.17·β/(1 + 0.15·l_s/d)) < β
+			Posit p = Pos(tNorm.EC2_AT);
+			p.BetRedCalc = true;
+			p.BerechneNachweis();
+			Assert.AreEqual(1.17 * 1.1 / (1 + 0.15 * p.Bole.Ls / 200), ((Nachweis_EC2_AT)p.DN).betta_red_a, 1e-9);
 		}
 
 		[Test]
@@ -83,6 +95,12 @@ namespace Bole.Tests
 			// V_Rd,c = 0.18/1.5·k·(ρ·fck)^(1/3)·d·u1 = 0.6515 MPa·200·4113.3 = 535.9 kN < 550 kN
 			Assert.AreEqual(0.12 * 2 * f13 * 200 * u2d / 1000, dn.V_Rd_c_crit.Wert, 1e-6);
 			Assert.AreEqual(DNachweis.tErgebn.Bew_erf, dn.Ergebn);
+			Posit p = Pos(tNorm.EN_ETA, 100);
+			p.fck_man = 50;
+			Assert.AreEqual(26 * 4.1 / 500, p.roy_min, 1e-9);
+			// a footing with λ = (1000 - 400) / 2 / 200 = 1.5 < 2 under the Bulgarian set: C_Rd,c = 0.15/γc
+			Posit f = new Posit { Norm = tNorm.BDS_EN_EC2, PlattenArt = tPlatte.EF, St_a = 400, St_b = 400, dm = 200, Fund_X = 1000, Fund_Y = 1000 };
+			Assert.AreEqual(0.15 / 1.5, ((Nachweis_EC2_UNIVERSAL)f.DN).CRdc.Wert, 1e-9);
 		}
 
 		[Test]
