@@ -19,11 +19,11 @@ namespace FendeTix.Static
             double Radius = Bo.getRadius();
             Vektor VeMtlAnf = Bo.getVeMtlAnf();
             Vektor VeMtlEnd = Bo.getVeMtlEnd();
-            Vektor VeDrehAcnse = MtlAchse.getVektor();
+            Vektor VeDrehAchse = MtlAchse.getVektor();
             // Drehwinkel des Vektor VeMtlAnf
-            double Winkel_VeMtlAnf = HL_GeomPV.Vekt_Winkel(VeDrehAcnse, VeMtlAnf);
+            double Winkel_VeMtlAnf = HL_GeomPV.Vekt_Winkel(VeDrehAchse, VeMtlAnf);
             // Drehwinkel des Vektor VeMtlEnd
-            double Winkel_VeMtlEnd = HL_GeomPV.Vekt_Winkel(VeDrehAcnse, VeMtlEnd);
+            double Winkel_VeMtlEnd = HL_GeomPV.Vekt_Winkel(VeDrehAchse, VeMtlEnd);
             double Winkel_VeMtl = HL_GeomPV.Vekt_Winkel(VeMtlAnf, VeMtlEnd);
 
             double XM = System.Math.Cos(Winkel_VeMtlAnf);

@@ -88,7 +88,7 @@ namespace Ixlavio.Bole
             this.b_Zur.Size = new System.Drawing.Size(97, 32);
             this.b_Zur.TabIndex = 2;
             this.b_Zur.Text = "zurück";
-            this.b_Zur.Click += new System.EventHandler(this.button1_Click);
+            this.b_Zur.Click += new System.EventHandler(this.b_Zur_Click);
             // 
             // lab_Durchbew
             // 
@@ -241,7 +241,7 @@ namespace Ixlavio.Bole
 		{
 
 		}
-		private void button1_Click(object sender, System.EventArgs e)
+		private void b_Zur_Click(object sender, System.EventArgs e)
 		{
 			// Closing only hides this dialog; the main form stays open.
 			this.Close();

@@ -14,8 +14,8 @@ namespace Ixlavio.Bole
             this.b_St_WandEnd_Loch.Size = new System.Drawing.Size(23, 22);
             this.b_St_WandEnd_Loch.Text = "toolStripButton4";
             this.b_St_WandEnd_Loch.ToolTipText = " ";
-            this.b_St_WandEnd_Loch.CheckedChanged += new System.EventHandler(this.b_St_WandEnd_Loch_Click);
-            this.b_St_WandEnd_Loch.Click += new System.EventHandler(this.b_St_WandEnd_Loch_Click_1);
+            this.b_St_WandEnd_Loch.CheckedChanged += new System.EventHandler(this.b_St_WandEnd_Loch_CheckedChanged);
+            this.b_St_WandEnd_Loch.Click += new System.EventHandler(this.b_St_WandEnd_Loch_Click);
             this.b_St_WandEnd_Loch.MouseEnter += new System.EventHandler(this.b_St_WandEnd_Loch_MouseEnter);
             this.b_St_WandEnd_Loch.MouseLeave += new System.EventHandler(this.Control_MouseLeave);
             // 

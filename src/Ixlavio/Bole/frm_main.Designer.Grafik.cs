@@ -212,7 +212,7 @@ namespace Ixlavio.Bole
             this.b_Beta_Falten.TabIndex = 129;
             this.b_Beta_Falten.UseVisualStyleBackColor = true;
             this.b_Beta_Falten.Visible = false;
-            this.b_Beta_Falten.Click += new System.EventHandler(this.button1_Click_1);
+            this.b_Beta_Falten.Click += new System.EventHandler(this.b_Beta_Falten_Click);
             // 
             // Abfaelle_HL
             // 

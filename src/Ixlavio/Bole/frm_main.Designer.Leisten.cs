@@ -34,7 +34,7 @@
                 rB_Right.TabStop = true;
                 rB_Right.Text = "#right";
                 rB_Right.UseVisualStyleBackColor = true;
-                rB_Right.CheckedChanged += new System.EventHandler(this.radioButton2_CheckedChanged);
+                rB_Right.CheckedChanged += new System.EventHandler(this.rB_Right_CheckedChanged);
                 rB_Left.AutoSize = true;
                 rB_Left.Font = new System.Drawing.Font("Arial", 9F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(238)));
                 rB_Left.Location = new System.Drawing.Point(13, 6);
@@ -294,7 +294,7 @@
                 b_VBN.Size = new System.Drawing.Size(35, 23);
                 b_VBN.TabIndex = 119;
                 b_VBN.UseVisualStyleBackColor = true;
-                b_VBN.Click += new System.EventHandler(this.button1_Click_2);
+                b_VBN.Click += new System.EventHandler(this.b_VBN_Click);
                 gB_Leist.AutoSize = true;
                 gB_Leist.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
                 gB_Leist.Controls.Add(tableLayoutPanel8);

@@ -423,7 +423,7 @@ namespace Ixlavio.Bole {
         /// Liest aus der Registry die installierten Programme aus.
         /// </summary>
         /// <returns>Eine Schreibgeschütze Liste mit den installierten Programmen.</returns>
-        public static System.Collections.ObjectModel.ReadOnlyCollection<string> gipRogr() {
+        public static System.Collections.ObjectModel.ReadOnlyCollection<string> GibInstallierteProgramme() {
             List<string> programmliste = new List<string>();
             string regpath = @"Software\Microsoft\Windows\CurrentVersion\Uninstall";
             // Reads the machine-wide uninstall list. The view (32-bit or 64-bit) depends on how

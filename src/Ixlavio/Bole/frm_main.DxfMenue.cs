@@ -1049,17 +1049,17 @@ namespace Ixlavio.Bole
           TabConErg.SelectedTab = tP_Drauf;
         }
 
-        private void button1_Click_1(object sender, EventArgs e)
+        private void b_Beta_Falten_Click(object sender, EventArgs e)
         {
           b_Beta_Falten.Visible = false;
         }
 
         private void textBox1_Click(object sender, EventArgs e)
         {
-          button1_Click_1(sender, e);
+          b_Beta_Falten_Click(sender, e);
         }
 
-        private void button1_Click_2(object sender, EventArgs e)
+        private void b_VBN_Click(object sender, EventArgs e)
         {
           f_VerNach.ShowDialog();
         }
@@ -1092,7 +1092,7 @@ namespace Ixlavio.Bole
           }
         }
 
-        private void b_St_WandEnd_Loch_Click_1(object sender, EventArgs e)
+        private void b_St_WandEnd_Loch_Click(object sender, EventArgs e)
         {
           // A click on the active button unchecks it; the shape buttons are set back from aktPos.
           if (!b_St_WandEnd_Loch.Checked) FormularAktualisieren(sender);
@@ -1180,7 +1180,7 @@ namespace Ixlavio.Bole
           // panel4 with rB_Left and rB_Right is never shown.
         }
 
-        private void radioButton2_CheckedChanged(object sender, EventArgs e)
+        private void rB_Right_CheckedChanged(object sender, EventArgs e)
         {
         }
 

@@ -239,7 +239,7 @@ namespace Ixlavio.Bole
             }
             TabConErg.SelectedIndex = 0;
         }
-        private void b_St_WandEnd_Loch_Click(object sender, EventArgs e)
+        private void b_St_WandEnd_Loch_CheckedChanged(object sender, EventArgs e)
         {
             if (b_St_WandEnd_Loch.Checked && !BeimAktualis)
             {

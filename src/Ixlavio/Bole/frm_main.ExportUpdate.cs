@@ -180,8 +180,8 @@ namespace Ixlavio.Bole
                           System.IO.Path.GetFileNameWithoutExtension(DateiName));
             }
 
-            string strazwint = System.IO.Path.GetExtension(DateiName);
-            string strazend = myFile1 + "(1)" + strazwint;
+            string strErweiterung = System.IO.Path.GetExtension(DateiName);
+            string strFileErg = myFile1 + "(1)" + strErweiterung;
 
             Graphics Grfx = CreateGraphics();
             IntPtr DDiC;
@@ -189,7 +189,7 @@ namespace Ixlavio.Bole
 
             try
             {
-                Metafile Gm01 = new Metafile(strazend, DDiC, EmfType.EmfPlusOnly);
+                Metafile Gm01 = new Metafile(strFileErg, DDiC, EmfType.EmfPlusOnly);
                 Graphics GmGr = Graphics.FromImage(Gm01);
                 GmGr.SmoothingMode = SmoothingMode.AntiAlias;
                 rahmen(GmGr, BildX, BildY, BildBr, BildHö);
@@ -198,7 +198,7 @@ namespace Ixlavio.Bole
 
                 GmGr.Dispose();
                 Gm01.Dispose();
-                string strFileFs = myFile1 + "(2)" + strazwint;
+                string strFileFs = myFile1 + "(2)" + strErweiterung;
                 Metafile Gm02 = new Metafile(strFileFs, DDiC, EmfType.EmfPlusOnly);
                 Graphics GmGrSchn = Graphics.FromImage(Gm02);
                 GmGrSchn.SmoothingMode = SmoothingMode.AntiAlias;
@@ -211,7 +211,7 @@ namespace Ixlavio.Bole
 
                 if (iPosPageNumber == 3)
                 {
-                    String strFileVBN = myFile1 + "(3)" + strazwint;
+                    String strFileVBN = myFile1 + "(3)" + strErweiterung;
                     Metafile Gm03 = new Metafile(strFileVBN, DDiC, EmfType.EmfPlusOnly);
                     Graphics GmGrVBN = Graphics.FromImage(Gm03);
                     GmGrVBN.SmoothingMode = SmoothingMode.AntiAlias;

@@ -266,7 +266,7 @@ namespace Ixlavio.Bole
 		{
 			int izaehl;
 			int iPos = 0;
-			string cstography = "";
+			string normText = "";
 			treeView1.Nodes.Clear();
 			treeView1.Nodes.Add(Item_Dat[0].Project);
 			for (izaehl = 1; izaehl < maxItem; izaehl++)
@@ -281,9 +281,9 @@ namespace Ixlavio.Bole
 					treeView1.Nodes[0].Nodes[iPos - 1].Nodes.Add("Typ");
 					// Code 1 shows as DIN and 2 as SIA. Any other code shows the text from the
 					// previous position.
-					if (Item_Dat[izaehl].Code == 1) cstography = "DIN";
-					if (Item_Dat[izaehl].Code == 2) cstography = "SIA";
-					treeView1.Nodes[0].Nodes[iPos - 1].Nodes.Add(spl[110] + " = " + cstography);
+					if (Item_Dat[izaehl].Code == 1) normText = "DIN";
+					if (Item_Dat[izaehl].Code == 2) normText = "SIA";
+					treeView1.Nodes[0].Nodes[iPos - 1].Nodes.Add(spl[110] + " = " + normText);
 				}
 			}
 			treeView1.ExpandAll();

@@ -14,9 +14,9 @@ namespace Ixlavio.Bole
             HLGrPa.DrawObj grp1 = new HLGrPa.DrawObj();
             grp1.pen = new Pen(Linien.SGTPen.Color, 1);
 
-            Vektor LinViktor = new Vektor(anfPkt, endPkt);
-            Vektor LinVekOben = LinViktor.Vekt_rechtw_R(35);
-            Vektor LinVekUnten = LinViktor.Vekt_rechtw_L(35);
+            Vektor LinVektor = new Vektor(anfPkt, endPkt);
+            Vektor LinVekOben = LinVektor.Vekt_rechtw_R(35);
+            Vektor LinVekUnten = LinVektor.Vekt_rechtw_L(35);
             
             Vektor LinVekObenAussen = HL_GeomPV.Vekt_Addit(LinVekOben, LinVekOben.Vekt_rechtw_L(150));
             Vektor LinVekUntenAussen = HL_GeomPV.Vekt_Addit(LinVekUnten, LinVekUnten.Vekt_rechtw_R(150));
@@ -31,8 +31,8 @@ namespace Ixlavio.Bole
                 Vektor LinVekObenMGT = LinVekOben.ToPunktD().ToVektor();
                 Vektor LinVekUntenMGT = LinVekUnten.ToPunktD().ToVektor();
 
-                LinVekOben = HL_GeomPV.Vekt_Addit(LinViktor.Vekt_rechtw_R(35), LinVekObenMGT.Vekt_rechtw_R(100));
-                LinVekUnten = HL_GeomPV.Vekt_Addit(LinViktor.Vekt_rechtw_L(35), LinVekUntenMGT.Vekt_rechtw_L(100));
+                LinVekOben = HL_GeomPV.Vekt_Addit(LinVektor.Vekt_rechtw_R(35), LinVekObenMGT.Vekt_rechtw_R(100));
+                LinVekUnten = HL_GeomPV.Vekt_Addit(LinVektor.Vekt_rechtw_L(35), LinVekUntenMGT.Vekt_rechtw_L(100));
 
                 LinVekObenAussen = HL_GeomPV.Vekt_Addit(LinVekObenMGT, LinVekObenMGT.Vekt_rechtw_L(100));
                 LinVekUntenAussen = HL_GeomPV.Vekt_Addit(LinVekUntenMGT, LinVekUntenMGT.Vekt_rechtw_R(100));
@@ -42,7 +42,7 @@ namespace Ixlavio.Bole
             grp1.AddElem(new HLGrPa.Linie(linEndeO, linEndeO2), false);
             grp1.AddElem(new HLGrPa.Linie(linEndeU, linEndeU2), false);
 
-            var LinLaenge = LinViktor.Laenge();
+            var LinLaenge = LinVektor.Laenge();
             double zaehl = 100;
             do 
             {

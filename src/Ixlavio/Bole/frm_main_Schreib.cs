@@ -223,12 +223,12 @@ namespace Ixlavio.Bole
                 // The β_red formula text depends on whether the reduction is calculated, and on
                 // the β method and support situation. If the method is not "genau" and St_sit is
                 // neither Ra nor Eck, the text stays empty and only the value is printed.
-                string xxx = "";
+                string betaRedFormel = "";
                 if (aktPos.BetRedCalc)
                 {
                     if (aktPos.met_Beta == tMet_Beta.genau)
                     {
-                        xxx = " = β/(1+0,1*l" + TextObj.tf.bot + "s" + TextObj.tf.end + "/d)";
+                        betaRedFormel = " = β/(1+0,1*l" + TextObj.tf.bot + "s" + TextObj.tf.end + "/d)";
 
                     }
                     else
@@ -236,21 +236,21 @@ namespace Ixlavio.Bole
                         switch (aktPos.St_sit)
                         {
                             case tSt_Sit.Ra:
-                                xxx = " = max[1,17·β/(1+0,15·l" + TextObj.tf.bot + "s" + TextObj.tf.end + "/d); 1]";
+                                betaRedFormel = " = max[1,17·β/(1+0,15·l" + TextObj.tf.bot + "s" + TextObj.tf.end + "/d); 1]";
                                 break;
 
                             case tSt_Sit.Eck:
-                                xxx = " = max[1,17·β/(1+0,2·l" + TextObj.tf.bot + "s" + TextObj.tf.end + "/d); 1]";
+                                betaRedFormel = " = max[1,17·β/(1+0,2·l" + TextObj.tf.bot + "s" + TextObj.tf.end + "/d); 1]";
                                 break;
                         }
                     }
                 }
                 else
                 {
-                    xxx = " = β";
+                    betaRedFormel = " = β";
                 }
 
-                grTextErg.AddZeile(GibZei(spl[278], "β" + TextObj.tf.bot + "red" + TextObj.tf.end + xxx, laNa.betta_red_a.ToString("F2")), AfErg.za);
+                grTextErg.AddZeile(GibZei(spl[278], "β" + TextObj.tf.bot + "red" + TextObj.tf.end + betaRedFormel, laNa.betta_red_a.ToString("F2")), AfErg.za);
 
 
                 if (!aktPos.IsFundament)
