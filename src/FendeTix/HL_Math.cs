@@ -278,7 +278,7 @@ public static class HL_Math
             return Math.Round(d * Math.Pow(10.0, decimals)) * Math.Pow(10.0, 0 - decimals);
       }
 
-      public const double PI = 3.141592653589793;
+      public const double PI = Math.PI;
 
       public const int Rnd12 = 12;
 }

@@ -218,10 +218,9 @@ namespace FendeTix
         }
 
         public static System.Drawing.Drawing2D.Matrix getInvert(System.Drawing.Drawing2D.Matrix OrigMatrix) {
-            System.Drawing.Drawing2D.Matrix myMatrix = new System.Drawing.Drawing2D.Matrix();
             // The clone is needed because Invert works in place. A matrix that cannot be inverted
             // comes back as an unchanged copy, and the caller cannot tell.
-            myMatrix = OrigMatrix.Clone();
+            System.Drawing.Drawing2D.Matrix myMatrix = OrigMatrix.Clone();
             if (myMatrix.IsInvertible)
                 myMatrix.Invert();
 

@@ -559,8 +559,7 @@ namespace HLControlsLib
             PointF[] PktsF = new PointF[1];
             PktsF[0] = new PointF((float)point.X, (float)point.Y);
             PntPktMatrix.TransformPoints(PktsF);
-            PunktD PktD = new PunktD();
-            PktD = Conv_PktFToPktD(PktsF[0]);
+            PunktD PktD = Conv_PktFToPktD(PktsF[0]);
             return PktD;
         }
 

@@ -116,10 +116,8 @@ namespace txt_tool
 									{
 										tagText = Strings.Chr(Conversions.ToInteger(tagText.Substring(tagText.IndexOf("#") + 1))).ToString();
 									}
-									float num14 = y2;
-									double num15 = 0.1;
-									float height3 = g.MeasureString(tagText, font2, fpOrigin, stringFormat).Height;
-									y2 = num14 - (float)(num15 * height3);
+																		float height3 = g.MeasureString(tagText, font2, fpOrigin, stringFormat).Height;
+									y2 -= (float)(0.1 * height3);
 								}
 								else
 								{
@@ -134,9 +132,8 @@ namespace txt_tool
 											font2 = new Font(font.Name, num3, _FontStyle);
 											flag2 = false;
 										}
-										float num16 = y2;
 										float height4 = g.MeasureString(s, font, fpOrigin, stringFormat).Height;
-										y2 = num16 - (float)(height4 * 0.2);
+										y2 -= (float)(height4 * 0.2);
 									}
 									else
 									{
@@ -151,9 +148,8 @@ namespace txt_tool
 												font2 = new Font(font.Name, num3, _FontStyle);
 												flag2 = false;
 											}
-											float num17 = y2;
 											float height5 = g.MeasureString(s, font, fpOrigin, stringFormat).Height;
-											y2 = num17 + (float)(height5 * 0.5);
+											y2 += (float)(height5 * 0.5);
 										}
 										else
 										{
@@ -200,9 +196,8 @@ namespace txt_tool
 								{
 									g.DrawString(tagText, font2, brush, x2, y2 - ascent);
 								}
-								float num9 = x2;
 								float width3 = g.MeasureString(tagText, font2, fpOrigin, stringFormat).Width;
-								x2 = num9 + width3;
+								x2 += width3;
 							}
 							else
 							{
@@ -210,9 +205,8 @@ namespace txt_tool
 								{
 									g.DrawString(text, font, brush, x2, y2 - ascent);
 								}
-								float num18 = x2;
 								float width2 = g.MeasureString(text, font, fpOrigin, stringFormat).Width;
-								x2 = num18 + width2;
+								x2 += width2;
 								break;
 							}
 						}

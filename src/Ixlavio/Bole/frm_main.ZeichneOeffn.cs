@@ -339,8 +339,7 @@ namespace Ixlavio.Bole
 			{
 				if (aktPos.Oeffn[i].Aktiv)
 				{
-					DrawObj g = new DrawObj();
-					g = _ZeichneOeffn(aktPos.Oeffn[i]);
+					DrawObj g = _ZeichneOeffn(aktPos.Oeffn[i]);
 					grOeffn.DO.Add(g);
 				}
 			}
@@ -359,8 +358,7 @@ namespace Ixlavio.Bole
 			{
 				if (aktPos.Oeffn[i].Aktiv)
 				{
-					DrawObj g2 = new DrawObj();
-					g2 = _ZeichneOeffnVekt(aktPos.Oeffn[i]);
+					DrawObj g2 = _ZeichneOeffnVekt(aktPos.Oeffn[i]);
 					grOeffnVekt.DO.Add(g2);
 				}
 			}
@@ -373,8 +371,7 @@ namespace Ixlavio.Bole
 			// only for active ones.
 			for (int i = 0; i < aktPos.Oeffn.Count; i++)
 			{
-				DrawObj g2 = new DrawObj();
-				g2 = _ZeichneOeffnAchs(aktPos.Oeffn[i]);
+				DrawObj g2 = _ZeichneOeffnAchs(aktPos.Oeffn[i]);
 				grOeffnAchs.DO.Add(g2);
 			}
 			grOeffn.AddElem(grOeffnAchs);

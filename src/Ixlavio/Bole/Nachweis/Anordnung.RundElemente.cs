@@ -84,7 +84,7 @@ namespace Ixlavio.Bole.Nachweis
                 Lei_wi_En = FendeTix.HL_GeomPV.Vekt_Winkel_x0(new Vektor(BogMtlPkt, PktEnd));
                 // An arc of non-zero length that ends on the positive x-axis gets 2π as its end
                 // angle instead of 0, so its end angle is not below its start angle.
-                if (System.Math.Round(base.Laenge, 3) > 0.0 && System.Math.Round(Lei_wi_En, 3) == 0.0)
+                if (System.Math.Round(base.Laenge, Rnd) > 0.0 && System.Math.Round(Lei_wi_En, Rnd) == 0.0)
                 {
                     Lei_wi_En = System.Math.PI * 2.0;
                 }

@@ -104,32 +104,32 @@ namespace Ixlavio.Bole.Nachweis
             erl_wi[0] = new double[16];
             for (int i = 0; i < 8 * num; i++)
             {
-                erl_wi[0][i] = Math.PI / 4.0 * (double)(i + 1);
+                erl_wi[0][i] = Math.PI / 4.0 * (i + 1);
             }
             erl_wi[1] = new double[24];
             for (int i = 0; i < 12 * num; i++)
             {
-                erl_wi[1][i] = Math.PI / 6.0 * (double)(i + 1);
+                erl_wi[1][i] = Math.PI / 6.0 * (i + 1);
             }
             erl_wi[2] = new double[32];
             for (int i = 0; i < 16 * num; i++)
             {
-                erl_wi[2][i] = Math.PI / 8.0 * (double)(i + 1);
+                erl_wi[2][i] = Math.PI / 8.0 * (i + 1);
             }
             erl_wi[3] = new double[48];
             for (int i = 0; i < 24 * num; i++)
             {
-                erl_wi[3][i] = Math.PI / 12.0 * (double)(i + 1);
+                erl_wi[3][i] = Math.PI / 12.0 * (i + 1);
             }
             erl_wi[4] = new double[64];
             for (int i = 0; i < 32 * num; i++)
             {
-                erl_wi[4][i] = Math.PI / 16.0 * (double)(i + 1);
+                erl_wi[4][i] = Math.PI / 16.0 * (i + 1);
             }
             erl_wi[5] = new double[96];
             for (int i = 0; i < 48 * num; i++)
             {
-                erl_wi[5][i] = Math.PI / 24.0 * (double)(i + 1);
+                erl_wi[5][i] = Math.PI / 24.0 * (i + 1);
             }
         }
 
@@ -212,7 +212,7 @@ namespace Ixlavio.Bole.Nachweis
                 double erg = bogen.Lei_wi_En;
                 double erg2 = bogen.Lei_wi_An;
                 double num4 = FendeTix.HL_GeomPV.Pkt_Abst(bogen.BogMtlPkt, bogen.PktAnf);
-                if (Math.Round(erg, 3) == Math.Round(erg2, 3))
+                if (Math.Round(erg, Rnd) == Math.Round(erg2, Rnd))
                 {
                     bogen.Lei_wi_En += Math.PI * 2.0;
                     bogen.Laenge = Math.PI * 2.0 * num4;
@@ -243,7 +243,7 @@ namespace Ixlavio.Bole.Nachweis
                 int angl_gr_index = (An_ru_el[i] as Bogen).erl_wi_gr;
                 // An arc whose last C spacing was above the current limit starts one table finer
                 // than before.
-                if (Math.Round(An_ru_el[i].CAbst, 3) > Math.Round(Param_max_Abst_C, 3))
+                if (Math.Round(An_ru_el[i].CAbst, Rnd) > Math.Round(Param_max_Abst_C, Rnd))
                 {
                     angl_gr_index++;
                 }

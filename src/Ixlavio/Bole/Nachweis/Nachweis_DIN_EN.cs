@@ -312,7 +312,7 @@ namespace Ixlavio.Bole.Nachweis {
 			Formula vRdc = new Formula("v</bot/Rd,c/>");
 			// The ·1000 converts the result to kN/m² as stated in Einheit; v_min is a lower bound
 			// on it.
-			vRdc.Wert = cRdc * kappa * Math.Pow(pos.ro_l * pos.AktBeton.f_ck, ((double)1 / 3)) * 1000;
+			vRdc.Wert = cRdc * kappa * Math.Pow(pos.ro_l * pos.AktBeton.f_ck, (1.0 / 3)) * 1000;
 			vRdc.Wert = Math.Max(vRdc.Wert, vMin.Wert );
 			vRdc.Formel = cRdc.Name + "·κ·(ρ·f</bot/ck/>)</top/1/3/>";
 			vRdc.Formel = "max{" + vRdc.Formel + "; " + vMin.Name + "}";

@@ -148,7 +148,7 @@ namespace Ixlavio.Bole.Nachweis
             // v_Rd_c is returned here as a force per length (stress times dm), in the same units
             // as set_v_Ed's result.
             _v_Rd_c = 0.18 / Pos.AktBeton.gamma_c *
-                _kappa * Math.Pow(Pos.ro_l * Pos.AktBeton.f_ck, (double)1.0 / (double)3.0) * Pos.dm;
+                _kappa * Math.Pow(Pos.ro_l * Pos.AktBeton.f_ck, 1.0 / 3) * Pos.dm;
 
         }
         private void setv_Rd_max()
@@ -527,7 +527,7 @@ namespace Ixlavio.Bole.Nachweis
 
 
             _v_Rd_ct = cRdc * kappa *
-                     Math.Pow(Pos.ro_l * Pos.AktBeton.f_ck, (double)1.0 / (double)3.0) * Pos.dm;
+                     Math.Pow(Pos.ro_l * Pos.AktBeton.f_ck, 1.0 / 3) * Pos.dm;
         }
         protected override void setv_Rd_max()
         {
@@ -651,7 +651,7 @@ namespace Ixlavio.Bole.Nachweis
             // limit), or always when Pos.XL_Leiste is set. Because && binds tighter than ||,
             // XL_Leiste alone is enough.
             if (_v_Ed_0 > 0.85 * v_Rd_max && Pos.dm > 500 &&
-                (HL_Math.max(Pos.St_a, Pos.St_b) < 500 || Pos.StutzFlache < 196349.54084936206) || Pos.XL_Leiste)
+                (HL_Math.max(Pos.St_a, Pos.St_b) < 500 || Pos.StutzFlache < Math.PI / 4 * 500 * 500) || Pos.XL_Leiste)
             {
                 Pos.Bole.XL = true;
                 Pos.BoleKurz.XL = true;

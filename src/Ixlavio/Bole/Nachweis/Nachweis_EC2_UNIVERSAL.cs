@@ -537,7 +537,7 @@ namespace Ixlavio.Bole.Nachweis
             Formula v_Rd_c = new Formula("v</bot/Rd,c/>");
             // C_Rd,c·κ·(ρ·f_ck)^(1/3) is in N/mm², and ·1000 gives kN/m². The result is floored at
             // v_min. vMax is not applied here.
-            v_Rd_c.Wert = cRdc * kappa * Math.Pow(pos.ro_l * pos.AktBeton.f_ck, (double)1 / 3) * 1000;
+            v_Rd_c.Wert = cRdc * kappa * Math.Pow(pos.ro_l * pos.AktBeton.f_ck, 1.0 / 3) * 1000;
             v_Rd_c.Wert = Math.Max(v_Rd_c.Wert, vMin.Wert);
             v_Rd_c.Formel = cRdc.Name + "·κ·(ρ·f</bot/ck/>)</top/1/3/>";
             v_Rd_c.Formel = "max{" + v_Rd_c.Formel + "; " + vMin.Name + "}";
@@ -598,9 +598,9 @@ namespace Ixlavio.Bole.Nachweis
             string abstString = (abstandVonStuetze / pos.dm).ToString("F1") + "d";
 
             if (kuerzesterRundschnit)
-                vRDc_ErhRund.Wert = vRdc * FaktorU_bzgl_krUmfang * pos.dm * u_crit.Laenge_netto * (double)0.000001;
+                vRDc_ErhRund.Wert = vRdc * FaktorU_bzgl_krUmfang * pos.dm * u_crit.Laenge_netto * 0.000001;
             else
-                vRDc_ErhRund.Wert = vRdc * FaktorU_bzgl_krUmfang * pos.dm * u_crit.Laenge_Uo_netto * (double)0.000001;
+                vRDc_ErhRund.Wert = vRdc * FaktorU_bzgl_krUmfang * pos.dm * u_crit.Laenge_Uo_netto * 0.000001;
 
             vRDc_ErhRund.Formel = vRdc.Name + "·d·" + "u</bot/" + abstString + "/>" + "·2·d/a</bot/" + abstString + "/>";
 

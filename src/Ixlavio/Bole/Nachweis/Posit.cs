@@ -1258,7 +1258,7 @@ namespace Ixlavio.Bole.Nachweis
         /// </summary>
         private double _berRaMittAbst(double StAbst, double Wi)
         {
-            int i = (int)Round((double)Wi / 90);
+            int i = (int)Round(Wi / 90);
             double winkel = (Wi - i * 90) / 180 * PI;
             double st_a12 = _st_x / 2;
 
