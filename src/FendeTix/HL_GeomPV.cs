@@ -485,8 +485,9 @@ public static class HL_GeomPV
             }
             else
             {
-                  flag = (x >= Anf_X - toleranz && x <= Anf_X + toleranz) || (x >= Anf_X + Breite - toleranz && x <= Anf_X + Breite + toleranz);
-                  flag2 = (y >= Anf_Y - toleranz && y <= Anf_Y + Hoehe + toleranz) || (y >= Anf_Y + Hoehe - toleranz && y <= Anf_Y + Hoehe + toleranz);
+                  // On the border: inside the grown rectangle and within toleranz of one of its edges.
+                  flag = (x >= Anf_X - toleranz && x <= Anf_X + Breite + toleranz) && (y >= Anf_Y - toleranz && y <= Anf_Y + Hoehe + toleranz);
+                  flag2 = x <= Anf_X + toleranz || x >= Anf_X + Breite - toleranz || y <= Anf_Y + toleranz || y >= Anf_Y + Hoehe - toleranz;
             }
 
             if (flag && flag2)

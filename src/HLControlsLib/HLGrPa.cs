@@ -115,8 +115,8 @@ namespace HLControlsLib
                 }
                 Point pnt = e.Location;
                 Matrix zoMat = HLGrafMatrix.ZoomMatrix((double)zfakt, e.Location);
-                // _scaleMatr and _VerschMatr reach PktPntMatrix only in setTransMatrixs; this
-                // handler changes them and only invalidates.
+                // _scaleMatr and _VerschMatr reach PktPntMatrix only in setTransMatrixs, which
+                // runs once both are changed.
                 _scaleMatr.Scale(zfakt, zfakt);
                 // Scaling in drawing units moves a pixel p to offset + (p - offset) * zfakt.
                 // Shifting by -(p - offset) * (zfakt - 1) keeps the point under the cursor where
@@ -125,6 +125,7 @@ namespace HLControlsLib
                 float verx = -(pnt.X - PktPntMatrix.OffsetX) * (zfakt - 1);
                 float very = -(pnt.Y - PktPntMatrix.OffsetY) * (zfakt - 1);
                 _VerschMatr.Translate(verx, very);
+                setTransMatrixs();
                 this.Invalidate();
             }
 
@@ -159,6 +160,7 @@ namespace HLControlsLib
                 _VerschMatr.Translate((e.X - MouseDownLocation.X), (e.Y - MouseDownLocation.Y));
                 MouseDownLocation.X = e.X;
                 MouseDownLocation.Y = e.Y;
+                setTransMatrixs();
                 this.Invalidate();
             }
         }
@@ -180,7 +182,8 @@ namespace HLControlsLib
         /// <summary>
         /// Rebuilds PktPntMatrix, which maps drawing coordinates to pixels, from the k_ range,
         /// Mittig and Y_nach_Ob, then adds the wheel zoom and the pan. PktPntMatrix is reset here,
-        /// so anything written to it from outside lasts only until the next resize or range change.
+        /// so anything written to it from outside lasts only until the next resize, range change,
+        /// wheel step or pan.
         /// </summary>
         private void setTransMatrixs()
         {
@@ -257,9 +260,9 @@ namespace HLControlsLib
                 PntPktMatrix.TransformPoints(corners);
 
                 _sizePa.minX = corners[0].X;
-                _sizePa.minY =  corners[1].Y;
+                _sizePa.minY = _Y_nach_Ob ? corners[1].Y : corners[0].Y;
                 _sizePa.maxX = corners[1].X;
-                _sizePa.maxY = corners[0].Y;
+                _sizePa.maxY = _Y_nach_Ob ? corners[0].Y : corners[1].Y;
             }
 
         }
@@ -2278,7 +2281,7 @@ namespace HLControlsLib
             private Matrix iM;
 
             /// <summary>
-            /// _Mass and _Text are set only here, so changing richt or Genauigkeit later redraws
+            /// _Mass and _Text are set here and by richt, so changing Genauigkeit later redraws
             /// with the old value. Example: X direction, points (0,0) and (123.456,5), 1 decimal:
             /// 123.5.
             /// </summary>
@@ -2385,6 +2388,8 @@ namespace HLControlsLib
                 set
                 {
                     _richt = value;
+                    _Mass = System.Math.Round(value == tMassRicht.X ? System.Math.Abs(Pkt2.X - Pkt1.X) : System.Math.Abs(Pkt2.Y - Pkt1.Y), _gen);
+                    _Text = _Mass.ToString();
                     ZeichnMass();
                 }
             }
