@@ -136,6 +136,9 @@ namespace Bole.Tests
 			p.DN.setNeueAnordnung();
 			Assert.AreEqual(10, p.An.Leisten_Lang_Menge);
 			Assert.IsTrue(p.An.LeistenLang.All(l => l.Ua_Pkt.Y > -200));
+			// a designation read into a rail of raster D keeps the two studs of raster A
+			Assert.AreEqual(2, BOLE.GibLeiste("Schöck BOLE 14/240-2/A100", new BOLE { RasterTyp = RasterTypen.D }).MassKettMan.Length);
+			Assert.AreEqual(2, BOLE.GibLeiste("BOLE 14-240-2/200-25(x", new BOLE { RasterTyp = RasterTypen.D }).MassKettMan.Length);
 		}
 	}
 }

@@ -589,9 +589,6 @@ namespace Ixlavio.Bole.Bolzenleiste {
 					string[] t3 = t2[1].Split('-');
 					if (t3.Length >= 2) {
 						b.BolzenHoehe = Convert.ToInt32(t3[0].Trim());
-						// This runs before RasterTyp is set below, so the zone-C minimum that
-						// AnzMan applies comes from the raster type b holds at this point.
-						b.AnzMan = Convert.ToInt32(t3[1].Trim());
 					} else {
 						throw new Exception("Falsche Parameter der Leiste");
 					}
@@ -605,6 +602,8 @@ namespace Ixlavio.Bole.Bolzenleiste {
 							break;
 						}
 					}
+					// After RasterTyp, so the zone-C minimum that AnzMan applies is the new raster's.
+					b.AnzMan = Convert.ToInt32(t3[1].Trim());
 
 					string[] tt3 = t2[2].Trim().Split('-');
 
@@ -648,6 +647,8 @@ namespace Ixlavio.Bole.Bolzenleiste {
 						b.RasterTyp = RasterTypen.E;
 					else
 						b.RasterTyp = RasterTypen.A;
+					// Again under the new raster, whose zone-C minimum AnzMan applies.
+					b.AnzMan = Convert.ToInt32(t3[2].Trim());
 					// The cover text must contain '('. Everything from it on is cut off before
 					// "XL" is removed and the rest is parsed.
 					int iii = t4[1].IndexOf('(');
