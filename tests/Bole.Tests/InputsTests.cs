@@ -248,6 +248,23 @@ namespace Bole.Tests
 		}
 
 		[Test]
+		public void EC2_ohne_erforderliche_Bewehrung_fragt_nach_Leisten()
+		{
+			f.aktPos.Norm = tNorm.EC2;     // from a project of an older version
+			Eingabe("nTB_VEd", "200");
+			antwort = DialogResult.Yes;     // rails although none are needed
+			Berechnen();
+			Assert.AreEqual(DNachweis.tErgebn.nichterf, f.aktPos.DN.Ergebn);
+			Assert.IsTrue(f.regPos.mitBOLE);
+			StringAssert.Contains(f.aktPos.LeistenLang.Count + "x " + f.aktPos.Bole.BezeichnungLeiste, Kurz);
+			antwort = DialogResult.No;
+			Eingabe("nTB_VEd", "210");
+			Berechnen();
+			Assert.IsFalse(f.regPos.mitBOLE);
+			Assert.AreEqual(frm_main.spl[167], Kurz.Trim());
+		}
+
+		[Test]
 		public void Eingabepruefung_und_Fehlertext()
 		{
 			Eingabe("nTB_d", "300");     // h - c = 300

@@ -202,6 +202,14 @@ namespace Bole.Tests
 			// Mono writes the job (PostScript) to the file and hands it to CUPS, where cups-pdf makes the PDF.
 			Assert.Greater(new FileInfo(Path.Combine(dir, "pdf", "P1.pdf")).Length, 1000);
 			Assert.IsTrue(NeuesPdf(vorher));
+			// a print from the preview afterwards goes to the printer again
+			Assert.IsFalse(Feld<PrintDocument>("prndoc").PrinterSettings.PrintToFile);
+			File.Delete(Path.Combine(dir, "pdf", "P1.pdf"));
+			vorher = Directory.GetFiles(CupsPdf).Length;
+			VorschauDrucken = true;
+			Rufe("b_Print_Preview_Click");
+			Assert.IsTrue(NeuesPdf(vorher));
+			Assert.IsFalse(File.Exists(Path.Combine(dir, "pdf", "P1.pdf")));
 		}
 	}
 }

@@ -407,7 +407,9 @@ namespace Ixlavio.Bole {
                 } else {
                     MessageBox.Show(spl[467], spl[93], MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
-
+                // The next print goes to the printer again.
+                prndoc.PrinterSettings.PrintToFile = false;
+                prndlg.PrintToFile = false;
 
                 // In batch mode the window closes once the output is done. Because this sits
                 // inside the try block, an exception skips the close.
@@ -824,9 +826,11 @@ namespace Ixlavio.Bole {
                     string str = "";
                     str = spl[167] + "\nv,Ed,cr = " + dNachEC2.v_Ed_kr.ToString("F1") + " kN/m < v,Rd,ct = " + dNachEC2.v_Rd_c.ToString("F1") + " kN/m \n" + spl[207];
                     if (MessageBox.Show(str, spl[205], MessageBoxButtons.YesNo, MessageBoxIcon.Information) == DialogResult.No) {
-                        // Declining removes aktPos.An instead of clearing mitBOLE as the other
-                        // rules do.
+                        // Declining also removes aktPos.An.
                         aktPos.An = null;
+                        regPos.mitBOLE = false;
+                    } else {
+                        regPos.mitBOLE = true;
                     }
                     break;
                 case Nachweis.DNachweis.tErgebn.zuhoch:
