@@ -105,6 +105,22 @@ namespace Bole.Tests
 		}
 
 		[Test]
+		public void Abgebrochenes_Speichern_behaelt_das_Projekt()
+		{
+			Antwort("P 2");
+			Klick("b_PosNeu");                             // unsaved, never saved
+			string datei = Path.Combine(dir, "anderes.bole");
+			File.WriteAllText(datei, "");
+			Antwort(DialogResult.Yes, DialogResult.Cancel); // save: yes; the file dialog: cancel
+			Klick("b_ProjNeu");
+			Assert.AreEqual(2, Positionen.Count);
+			Antwort(DialogResult.Yes, DialogResult.Cancel);
+			Rufe(f, "Projekt_Laden", datei);
+			Assert.AreEqual(2, Positionen.Count);
+			Assert.IsFalse(f.regForm.ProjGespeichert);
+		}
+
+		[Test]
 		public void Werkeinstellung_setzt_Vorlage_zurueck()
 		{
 			f.aktPos.h = 777;

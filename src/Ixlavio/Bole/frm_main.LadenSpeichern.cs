@@ -684,6 +684,8 @@ namespace Ixlavio.Bole
                 {
                     case DialogResult.Yes:
                         Projekt_Speichern();
+                        // A cancelled Save As leaves the project unsaved: nothing is replaced.
+                        abbruch = !reg.Proj_schon_gesp;
                         break;
                     case DialogResult.No:
                         // Discarding changes: the position counts as taken over and the project
@@ -773,6 +775,8 @@ namespace Ixlavio.Bole
                 {
                     case DialogResult.Yes:
                         Projekt_Speichern();
+                        // A cancelled Save As leaves the project unsaved: nothing is replaced.
+                        abbruch = !reg.Proj_schon_gesp;
                         break;
                     case DialogResult.No:
                         regForm.ProjGespeichert = true;
